@@ -1,0 +1,41 @@
+using System;
+using System.Windows.Forms;
+using ComEngine;
+
+namespace GUI
+{
+    public partial class FrmFireFlyMetadata : Form
+    {
+        private ComEngine.ACommandSet _commandSet;
+        public FrmFireFlyMetadata(ComEngine.ACommandSet p_commandSet)
+        {
+            InitializeComponent();
+            _commandSet = p_commandSet;
+        }
+
+        private void FrmBumbleBeeMetadata_Load(object sender, EventArgs e)
+        {
+            // Read once when the form loads; the read-only boxes are not refreshed while the
+            // dialog stays open.
+            ComEngine.MetaData l_metadata = _commandSet.MetaData;
+            txBxManufacturer.Text = l_metadata.Manufacturer;
+            txBxEepromLayoutRev.Text = l_metadata.EEPROMLayoutRev;
+            txBxModel.Text = l_metadata.Model;
+            txBxDescription.Text = l_metadata.Description;
+            txBxProductionDate.Text = l_metadata.ProductionDate;
+            txBxCalibrationDueDate.Text = l_metadata.CalibrationDueDate;
+            txBxCalibrationInstance.Text = l_metadata.CalibrationInstance;
+            txBxSerialNumber.Text = l_metadata.SerialNumber;
+            txBxMainboardRev.Text = l_metadata.HardwareRev;
+            txBxKeyboardRev.Text = l_metadata.SoftwareRev;
+            // Box names differ from their labels: this box sits by "Propagation Delay", and
+            // txBxKeyboardRev by "Software Rev."
+            txBxMainboardFirmware.Text = l_metadata.PropagationDelay;
+        }
+
+        private void lblKeyboardRev_Click(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
