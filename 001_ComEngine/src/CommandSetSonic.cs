@@ -45,7 +45,7 @@ namespace ComEngine
 
         public override void RD()
         {
-            var l_data = _dataCodec.Read(_deviceNumber, Indices.ACK, true, 0, 1);
+            var l_data = _dataCodec.Read(_deviceNumber, DataCodec.CI2CSonic, true, 0, 1);
             // Only a first reply byte equal to 6 counts as an acknowledge; any other value marks
             // the probe as gone.
             IsAck = 6 == l_data[0];
@@ -70,7 +70,7 @@ namespace ComEngine
             // or minus 12 overflow the UInt16 cast.
             var l_value = (UInt16)(_cAdcScale * p_value + _cAdcOffset);
             // The value is sent as four hex digits, e.g. 35498 becomes "8AAA".
-            _dataCodec.Write(DeviceNumber, Indices.RESPONSE_DELAY, true, CAdcCommand, 2, DataCodec.Encode(l_value.ToString("X4")));
+            _dataCodec.Write(DeviceNumber, DataCodec.CI2CSonicAdc, true, CAdcCommand, 2, DataCodec.Encode(l_value.ToString("X4")));
 
         }
     }

@@ -283,7 +283,7 @@ namespace GUI
 
             // The metadata is read from the sensor before the modal dialog opens, so the dialog
             // shows the values just read.
-            cmdSet.MetaData.Csv2Data(cmdSetDC.RDMetaData(cmdSet.DeviceNumber, (byte)DataStatusCode.DSCReadSensor, false, false), false);
+            cmdSet.MetaData.Csv2Data(cmdSetDC.RDMetaData(cmdSet.DeviceNumber, DataCodec.CI2CFireFly, false, false), false);
 
             this._frmMetadata.ShowDialog();
         }
@@ -319,7 +319,7 @@ namespace GUI
             Byte OnOff;
             if (chBxKeyboardLock.Checked == true)
             {
-                OnOff = (byte)DeviceOnOff.DODAllOn;
+                OnOff = CommandSetBumbleBee.CCheckboxOn;
 
                 //disable buttons so when user double clicks we don't make an autozero send
                 trBtnModeNeg.Enabled = false;
@@ -328,7 +328,7 @@ namespace GUI
             }
             else
             {
-                OnOff = (byte)DeviceOnOff.DODAllOff;
+                OnOff = CommandSetBumbleBee.CCheckboxOff;
 
                 //enable buttons
                 trBtnModeNeg.Enabled = true;

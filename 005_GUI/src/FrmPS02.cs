@@ -77,12 +77,12 @@ namespace GUI
             this.Text = "PS-02[" + p_interface.GetSerialNumber() + "]";
             switch (_aComInterface.Type)
             {
-                case ComInterfaceType.USB:
+                case ComInterfaceType.ComInterfaceUsb:
                     {
                         this.Text = this.Text + " (USB)";
                         break;
                     }
-                case ComInterfaceType.XPORT:
+                case ComInterfaceType.ComInterfaceXPort:
                     {
                         this.Text = this.Text + " (XPort)";
                         break;
@@ -359,7 +359,7 @@ namespace GUI
                     case ProbeType.HSDP2000:
                         probe = new FrmHSDP2000((CommandSetHSDP2000)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = this.MdiParent };
                         break;
-                    case ProbeType.FireFly:
+                    case ProbeType.FireFLy:
                         probe = new FrmFireFly((CommandSetFireFly)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = this.MdiParent };
                         break;
                     default:

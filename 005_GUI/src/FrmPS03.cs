@@ -84,10 +84,10 @@ namespace GUI
 
             switch (_aComInterface.Type)
             {
-                case ComInterfaceType.USB:
+                case ComInterfaceType.ComInterfaceUsb:
                     this.Text = this.Text + " (USB)";
                     break;
-                case ComInterfaceType.XPORT:
+                case ComInterfaceType.ComInterfaceXPort:
                     this.Text = this.Text + " (XPort)";
                     break;
             }
@@ -332,13 +332,13 @@ namespace GUI
             // Example: open frmBumbleBee with correct adress.
             switch (e.ACommandSet.ProbeType)
             {
-                case ProbeType.BUMBLE_BEE:
+                case ProbeType.BumbleBee:
                     // The probe window gets the same MDI parent as this form, so it is a sibling
                     // and not a child of this window.
                     iProbe = new FrmBumbleBee((CommandSetBumbleBee)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = this.MdiParent };
                     break;
 
-                case ProbeType.SONIC:
+                case ProbeType.Sonic:
                     iProbe = new FrmSonic((CommandSetSonic)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = this.MdiParent };
                     break;
 
@@ -346,7 +346,7 @@ namespace GUI
                     iProbe = new FrmHSDP2000((CommandSetHSDP2000)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = this.MdiParent };
                     break;
 
-                case ProbeType.FIRE_FLY:
+                case ProbeType.FireFLy:
                     iProbe = new FrmFireFly((CommandSetFireFly)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = this.MdiParent };
                     break;
 

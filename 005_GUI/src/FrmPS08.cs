@@ -36,10 +36,10 @@ namespace GUI {
 
             Text = "PS-08[" + p_interface.GetSerialNumber() + "]";
             switch (_aComInterface.Type) {
-            case ComInterfaceType.USB:
+            case ComInterfaceType.ComInterfaceUsb:
                 Text += " (USB)";
                 break;
-            case ComInterfaceType.XPort:
+            case ComInterfaceType.ComInterfaceXPort:
                 Text += " (XPort)";
                 break;
             }
@@ -254,16 +254,16 @@ namespace GUI {
 
             // Execute on parent threah.
             switch (e.ACommandSet.ProbeType) {
-            case ProbeType.BUMBLE_BEE:
+            case ProbeType.BumbleBee:
                 frmDevBee = new FrmBumbleBee((CommandSetBumbleBee)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
                 break;
-            case ProbeType.SONIC:
+            case ProbeType.Sonic:
                 frmDevBee = new FrmSonic((CommandSetSonic)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
                 break;
-            case ProbeType.HSDP_2000:
+            case ProbeType.HSDP2000:
                 frmDevBee = new FrmHSDP2000((CommandSetHSDP2000)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
                 break;
-            case ProbeType.FIREFLY:
+            case ProbeType.FireFLy:
                 frmDevBee = new FrmFireFly((CommandSetFireFly)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
                 break;
             // This is thrown on the UI thread, and the slot's button, LED and probe are left

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using GUI.Properties;
-using BaseLib;
 using UserControls;
 
 namespace GUI

@@ -38,7 +38,11 @@ namespace GUI
         /// </summary>
         byte[] _query = new byte[] { 0, 0, 0, 0xF8 };
         byte[] _responsePrefix = new byte[] { 0, 0, 0, 0xF9 };
-        byte[] _broadcast = IPAddress.Broadcast.GetAddressBytes();
+        /// <summary>
+        /// The search goes to the address in the setting XPORT_SEARCH_ADDRESS (an environment
+        /// variable) when it is set, else to the broadcast address.
+        /// </summary>
+        byte[] _broadcast = IPAddress.Parse(Environment.GetEnvironmentVariable("XPORT_SEARCH_ADDRESS") ?? IPAddress.Broadcast.ToString()).GetAddressBytes();
 
         #endregion
         #region Constructors

@@ -3,6 +3,10 @@ namespace GUI
     using System;
     using System.Windows.Forms;
 
+    public delegate void UpHandler(object sender, EventArgs e);
+
+    public delegate void DownHandler(object sender, EventArgs e);
+
     public partial class UpDown : UserControl
     {
         #region Construction
