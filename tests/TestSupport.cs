@@ -44,14 +44,17 @@ namespace Tests
             ready.WaitOne();
         }
 
+        /// <summary>Runs p_func on the UI thread; a UI thread that stays blocked fails the test.</summary>
         public T Ui<T>(Func<T> p_func)
         {
-            return (T)_ui.Invoke(p_func);
+            IAsyncResult call = _ui.BeginInvoke(p_func);
+            Assert.True(call.AsyncWaitHandle.WaitOne(20000), "the UI thread is blocked");
+            return (T)_ui.EndInvoke(call);
         }
 
         public void Ui(Action p_action)
         {
-            _ui.Invoke(p_action);
+            Ui(() => { p_action(); return 0; });
         }
 
         /// <summary>Runs p_action on the UI thread without waiting, for what opens a modal dialog.</summary>
@@ -77,7 +80,7 @@ namespace Tests
             var sw = Stopwatch.StartNew();
             while (!p_condition())
             {
-                Assert.True(sw.ElapsedMilliseconds < p_timeoutMs, "timed out waiting for " + p_what);
+                Assert.True(sw.ElapsedMilliseconds < p_timeoutMs, "timed out waiting for " + p_what));
                 Thread.Sleep(50);
             }
         }
@@ -145,22 +148,25 @@ namespace Tests
         public Engine Engine { get; private set; }
         public FrmMainWindow MainWindow { get; private set; }
         public List<AComInterface> Interfaces { get; } = new List<AComInterface>();
-        public List<ACommandSet> Probes { get; } = new List<ACommandSet>();
 
         private readonly Process _standIn;
 
         public Session(Engine p_engine, string p_dataFile)
         {
             Engine = p_engine;
-            string dir = Path.GetDirectoryName(typeof(Session).Assembly.Location);
-            _standIn = Process.Start(new ProcessStartInfo("mono", "PowerSupplyStandIn.exe data/" + p_dataFile)
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            _standIn = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "PowerSupplyStandIn.exe") + "\" \"" + Path.Combine(dir, "data", p_dataFile) + "\"")
             {
-                WorkingDirectory = dir,
                 UseShellExecute = false,
                 RedirectStandardInput = true,
-                RedirectStandardOutput = true
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             });
-            Assert.StartsWith("ready", _standIn.StandardOutput.ReadLine());
+            string first = _standIn.StandardOutput.ReadLine();
+            if (first == null || !first.StartsWith("ready"))
+            {
+                Assert.Fail("the stand-in did not start: " + _standIn.StandardError.ReadToEnd());
+            }
 
             AComInterface.ComDeviceConnected += comDeviceConnected;
             MainWindow = Engine.Ui(() =>
@@ -174,7 +180,6 @@ namespace Tests
         private void comDeviceConnected(object sender, ComInterfaceEventArgs e)
         {
             lock (Interfaces) Interfaces.Add(e.AComInterface);
-            e.AComInterface.DataCodec.ComProbeConnected += (s, a) => { lock (Probes) Probes.Add(a.ACommandSet); };
         }
 
         public void Send(string p_line)
@@ -211,13 +216,6 @@ namespace Tests
             return window;
         }
 
-        public T Probe<T>(int p_device) where T : ACommandSet
-        {
-            T probe = null;
-            Gui.WaitUntil(() => { lock (Probes) return (probe = Probes.OfType<T>().LastOrDefault(p => p.DeviceNumber == p_device)) != null; }, typeof(T).Name);
-            return probe;
-        }
-
         /// <summary>Waits for the PS window to show a probe in every slot listed.</summary>
         public void WaitForProbes(Form p_psWindow, params int[] p_slots)
         {
@@ -228,11 +226,22 @@ namespace Tests
             }
         }
 
-        /// <summary>Clicks a slot's button and returns the probe window it shows or hides.</summary>
-        public Form ToggleProbe(Form p_psWindow, int p_slot, string p_title)
+        /// <summary>Clicks a slot's button and returns the probe window it shows or hides, and its command set.</summary>
+        public Form ToggleProbe(Form p_psWindow, int p_slot)
         {
             Engine.Ui(() => Gui.Find<Button>(p_psWindow, "btnOpenBumbleBee" + p_slot).PerformClick());
-            return Engine.Ui(() => MainWindow.MdiChildren.Single(f => f.Text == p_title));
+            return (Form)ProbeWindows(p_psWindow)[p_slot - 1];
+        }
+
+        /// <summary>The probe windows a supply window holds, one per slot.</summary>
+        public static IProbe[] ProbeWindows(Form p_psWindow)
+        {
+            return (IProbe[])p_psWindow.GetType().GetField("_iProbes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_psWindow);
+        }
+
+        public static T CommandSet<T>(Form p_probeWindow) where T : ACommandSet
+        {
+            return (T)p_probeWindow.GetType().GetField("_commandSet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_probeWindow);
         }
 
         /// <summary>The stand-in's memory at a register, read through the program's own codec.</summary>

@@ -260,9 +260,10 @@ namespace ComEngine
             {
                 try
                 {
-                    // ReadByte returns -1 at end of stream, which this cast turns into 0xFF
-                    // instead of a timeout.
-                    return (byte)getNetworkStream().ReadByte(); // syncronous
+                    // ReadByte returns -1 once the device has closed the link; that is given as
+                    // the 0x00 timeout marker.
+                    int l_value = getNetworkStream().ReadByte(); // syncronous
+                    return l_value < 0 ? (byte)0x00 : (byte)l_value;
                 }
                 catch (Exception)
                 {
