@@ -80,7 +80,7 @@ namespace Tests
             var sw = Stopwatch.StartNew();
             while (!p_condition())
             {
-                Assert.True(sw.ElapsedMilliseconds < p_timeoutMs, "timed out waiting for " + p_what));
+                Assert.True(sw.ElapsedMilliseconds < p_timeoutMs, "timed out waiting for " + p_what);
                 Thread.Sleep(50);
             }
         }
