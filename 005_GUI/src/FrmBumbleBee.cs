@@ -14,7 +14,7 @@ namespace GUI
     {
         #region Constant attributes
         private const int _cWidth = 255;
-        private const int _cHeight = 215;
+        private const int _cHeight = 250;
         #endregion
         #region Private attributes
         public string PsSerialNumber { get; private set; }
@@ -181,14 +181,14 @@ namespace GUI
             // 
             this.lblGlobalOffset.Location = new System.Drawing.Point(12, 12);
             this.lblGlobalOffset.Name = "lblGlobalOffset";
-            this.lblGlobalOffset.Size = new System.Drawing.Size(150, 20);
+            this.lblGlobalOffset.Size = new System.Drawing.Size(120, 20);
             this.lblGlobalOffset.TabIndex = 0;
             this.lblGlobalOffset.Text = "Offset:";
             this.lblGlobalOffset.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // upDownOffset
             // 
-            this.upDownOffset.Location = new System.Drawing.Point(168, 12);
+            this.upDownOffset.Location = new System.Drawing.Point(140, 12);
             this.upDownOffset.Name = "upDownOffset";
             this.upDownOffset.TabIndex = 1;
             this.upDownOffset.Up += new GUI.UpHandler(this.upDownOffset_Up);
@@ -198,16 +198,16 @@ namespace GUI
             // 
             this.lblMode.Location = new System.Drawing.Point(12, 42);
             this.lblMode.Name = "lblMode";
-            this.lblMode.Size = new System.Drawing.Size(90, 23);
+            this.lblMode.Size = new System.Drawing.Size(62, 23);
             this.lblMode.TabIndex = 2;
             this.lblMode.Text = "Mode:";
             this.lblMode.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // btnModePos
             // 
-            this.btnModePos.Location = new System.Drawing.Point(108, 42);
+            this.btnModePos.Location = new System.Drawing.Point(80, 42);
             this.btnModePos.Name = "btnModePos";
-            this.btnModePos.Size = new System.Drawing.Size(62, 23);
+            this.btnModePos.Size = new System.Drawing.Size(50, 23);
             this.btnModePos.TabIndex = 3;
             this.btnModePos.Text = "Pos";
             this.btnModePos.UseVisualStyleBackColor = true;
@@ -215,9 +215,9 @@ namespace GUI
             // 
             // btnModeNeg
             // 
-            this.btnModeNeg.Location = new System.Drawing.Point(176, 42);
+            this.btnModeNeg.Location = new System.Drawing.Point(136, 42);
             this.btnModeNeg.Name = "btnModeNeg";
-            this.btnModeNeg.Size = new System.Drawing.Size(62, 23);
+            this.btnModeNeg.Size = new System.Drawing.Size(50, 23);
             this.btnModeNeg.TabIndex = 4;
             this.btnModeNeg.Text = "Neg";
             this.btnModeNeg.UseVisualStyleBackColor = true;
@@ -230,7 +230,7 @@ namespace GUI
             this.grBxOutputs.Controls.Add(this.ledMain);
             this.grBxOutputs.Location = new System.Drawing.Point(12, 72);
             this.grBxOutputs.Name = "grBxOutputs";
-            this.grBxOutputs.Size = new System.Drawing.Size(226, 45);
+            this.grBxOutputs.Size = new System.Drawing.Size(174, 45);
             this.grBxOutputs.TabIndex = 5;
             this.grBxOutputs.TabStop = false;
             this.grBxOutputs.Text = "Pos / Neg / Main";
@@ -257,7 +257,7 @@ namespace GUI
             // 
             this.lblOverloads.Location = new System.Drawing.Point(12, 124);
             this.lblOverloads.Name = "lblOverloads";
-            this.lblOverloads.Size = new System.Drawing.Size(226, 20);
+            this.lblOverloads.Size = new System.Drawing.Size(180, 20);
             this.lblOverloads.TabIndex = 6;
             this.lblOverloads.Text = "Overloads:";
             // 
@@ -265,7 +265,7 @@ namespace GUI
             // 
             this.lblTemperature.Location = new System.Drawing.Point(12, 148);
             this.lblTemperature.Name = "lblTemperature";
-            this.lblTemperature.Size = new System.Drawing.Size(226, 20);
+            this.lblTemperature.Size = new System.Drawing.Size(180, 20);
             this.lblTemperature.TabIndex = 7;
             this.lblTemperature.Text = "Temperature:";
             // 
@@ -284,7 +284,7 @@ namespace GUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(255, 215);
+            this.ClientSize = new System.Drawing.Size(255, 250);
             this.ControlBox = false;
             this.Controls.Add(this.lblGlobalOffset);
             this.Controls.Add(this.upDownOffset);
