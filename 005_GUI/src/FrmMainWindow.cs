@@ -22,8 +22,8 @@ namespace GUI
 
         /// <summary>
         /// A place in the MDI area of p_form's parent where p_form covers none of the other visible
-        /// children: the first free spot in reading order at the left or bottom edge of a child,
-        /// or below all of them.
+        /// children: the first free spot in reading order at the left or bottom edge of a child
+        /// (a child wider than the area goes to the left edge), or below all of them.
         /// </summary>
         public static Point AvailableLocation(Form p_form)
         {
@@ -42,7 +42,7 @@ namespace GUI
                 foreach (int x in xs)
                 {
                     var place = new Rectangle(new Point(x, y), p_form.Size);
-                    if (place.Right <= areaWidth && !taken.Any(r => r.IntersectsWith(place)))
+                    if ((x == 0 || place.Right <= areaWidth) && !taken.Any(r => r.IntersectsWith(place)))
                     {
                         return place.Location;
                     }
