@@ -37,18 +37,10 @@ namespace GUI
 
             IEnumerable<int> xs = new[] { 0 }.Concat(taken.Select(r => r.Right)).Distinct().OrderBy(x => x);
             IEnumerable<int> ys = new[] { 0 }.Concat(taken.Select(r => r.Bottom)).Distinct().OrderBy(y => y);
-            foreach (int y in ys)
-            {
-                foreach (int x in xs)
-                {
-                    var place = new Rectangle(new Point(x, y), p_form.Size);
-                    if ((x == 0 || place.Right <= areaWidth) && !taken.Any(r => r.IntersectsWith(place)))
-                    {
-                        return place.Location;
-                    }
-                }
-            }
-            return new Point(0, taken.Max(r => r.Bottom));
+            // The left edge below the lowest child is always free, so a place is always found.
+            return ys.SelectMany(y => xs.Select(x => new Rectangle(new Point(x, y), p_form.Size)))
+                .First(place => (place.X == 0 || place.Right <= areaWidth) && !taken.Any(r => r.IntersectsWith(place)))
+                .Location;
         }
 
         private void FrmMainWindow_Load(object sender, EventArgs e)
