@@ -121,21 +121,28 @@ namespace PowerSupplyStandIn
         /// <summary>One request STX ... ETX, one reply, as long as the connection stays open.</summary>
         private static void serveLink(TcpClient p_client)
         {
-            using (p_client)
+            try
             {
-                NetworkStream stream = p_client.GetStream();
-                var request = new StringBuilder();
-                int b;
-                while ((b = stream.ReadByte()) >= 0)
+                using (p_client)
                 {
-                    if (b == CStx) request.Clear();
-                    else if (b != CEtx) request.Append((char)b);
-                    else
+                    NetworkStream stream = p_client.GetStream();
+                    var request = new StringBuilder();
+                    int b;
+                    while ((b = stream.ReadByte()) >= 0)
                     {
-                        byte[] reply = answer(request.ToString());
-                        stream.Write(reply, 0, reply.Length);
+                        if (b == CStx) request.Clear();
+                        else if (b != CEtx) request.Append((char)b);
+                        else
+                        {
+                            byte[] reply = answer(request.ToString());
+                            stream.Write(reply, 0, reply.Length);
+                        }
                     }
                 }
+            }
+            catch (IOException)
+            {
+                // The client went away (e.g. its process ended); only this connection ends.
             }
         }
 
@@ -218,22 +225,29 @@ namespace PowerSupplyStandIn
 
         private static void serveHttp(TcpClient p_client)
         {
-            using (p_client)
+            try
             {
-                var reader = new StreamReader(p_client.GetStream(), Encoding.ASCII);
-                string requestLine = reader.ReadLine() ?? string.Empty;
-                string line;
-                while (!string.IsNullOrEmpty(line = reader.ReadLine())) { }
+                using (p_client)
+                {
+                    var reader = new StreamReader(p_client.GetStream(), Encoding.ASCII);
+                    string requestLine = reader.ReadLine() ?? string.Empty;
+                    string line;
+                    while (!string.IsNullOrEmpty(line = reader.ReadLine())) { }
 
-                string[] parts = requestLine.Split(' ');
-                bool found = parts.Length > 1 && parts[0] == "GET" && parts[1] == "/PowerSupplyMetadata.xml";
-                byte[] body = Encoding.UTF8.GetBytes(found ? metadataXml() : "Not Found");
-                string head = "HTTP/1.0 " + (found ? "200 OK" : "404 Not Found") + "\r\nContent-Type: " + (found ? "text/xml" : "text/plain")
-                    + "; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
-                byte[] headBytes = Encoding.ASCII.GetBytes(head);
-                NetworkStream stream = p_client.GetStream();
-                stream.Write(headBytes, 0, headBytes.Length);
-                stream.Write(body, 0, body.Length);
+                    string[] parts = requestLine.Split(' ');
+                    bool found = parts.Length > 1 && parts[0] == "GET" && parts[1] == "/PowerSupplyMetadata.xml";
+                    byte[] body = Encoding.UTF8.GetBytes(found ? metadataXml() : "Not Found");
+                    string head = "HTTP/1.0 " + (found ? "200 OK" : "404 Not Found") + "\r\nContent-Type: " + (found ? "text/xml" : "text/plain")
+                        + "; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
+                    byte[] headBytes = Encoding.ASCII.GetBytes(head);
+                    NetworkStream stream = p_client.GetStream();
+                    stream.Write(headBytes, 0, headBytes.Length);
+                    stream.Write(body, 0, body.Length);
+                }
+            }
+            catch (IOException)
+            {
+                // The client went away; only this request ends.
             }
         }
 
