@@ -47,8 +47,8 @@ namespace PowerSupplyStandIn
             TcpListener link = listen(address, 10001);
             TcpListener http = listen(address, 80);
             var udp = new UdpClient(new IPEndPoint(address, 30718));
-            startThread(() => { while (true) { TcpClient c = link.AcceptTcpClient(); startThread(() => serveLink(c)); } });
-            startThread(() => { while (true) { TcpClient c = http.AcceptTcpClient(); startThread(() => serveHttp(c)); } });
+            startThread(() => { while (true) { TcpClient c = link.AcceptTcpClient(); startThread(() => serveConnection(c, serveLink)); } });
+            startThread(() => { while (true) { TcpClient c = http.AcceptTcpClient(); startThread(() => serveConnection(c, serveHttp)); } });
             startThread(() => serveSearch(udp));
             Console.WriteLine("ready on " + address);
 
@@ -118,31 +118,36 @@ namespace PowerSupplyStandIn
             return bytes;
         }
 
-        /// <summary>One request STX ... ETX, one reply, as long as the connection stays open.</summary>
-        private static void serveLink(TcpClient p_client)
+        /// <summary>A client that goes away (e.g. its process ended) ends its own connection only.</summary>
+        private static void serveConnection(TcpClient p_client, Action<TcpClient> p_serve)
         {
             try
             {
-                using (p_client)
-                {
-                    NetworkStream stream = p_client.GetStream();
-                    var request = new StringBuilder();
-                    int b;
-                    while ((b = stream.ReadByte()) >= 0)
-                    {
-                        if (b == CStx) request.Clear();
-                        else if (b != CEtx) request.Append((char)b);
-                        else
-                        {
-                            byte[] reply = answer(request.ToString());
-                            stream.Write(reply, 0, reply.Length);
-                        }
-                    }
-                }
+                p_serve(p_client);
             }
             catch (IOException)
             {
-                // The client went away (e.g. its process ended); only this connection ends.
+            }
+        }
+
+        /// <summary>One request STX ... ETX, one reply, as long as the connection stays open.</summary>
+        private static void serveLink(TcpClient p_client)
+        {
+            using (p_client)
+            {
+                NetworkStream stream = p_client.GetStream();
+                var request = new StringBuilder();
+                int b;
+                while ((b = stream.ReadByte()) >= 0)
+                {
+                    if (b == CStx) request.Clear();
+                    else if (b != CEtx) request.Append((char)b);
+                    else
+                    {
+                        byte[] reply = answer(request.ToString());
+                        stream.Write(reply, 0, reply.Length);
+                    }
+                }
             }
         }
 
@@ -225,29 +230,22 @@ namespace PowerSupplyStandIn
 
         private static void serveHttp(TcpClient p_client)
         {
-            try
+            using (p_client)
             {
-                using (p_client)
-                {
-                    var reader = new StreamReader(p_client.GetStream(), Encoding.ASCII);
-                    string requestLine = reader.ReadLine() ?? string.Empty;
-                    string line;
-                    while (!string.IsNullOrEmpty(line = reader.ReadLine())) { }
+                var reader = new StreamReader(p_client.GetStream(), Encoding.ASCII);
+                string requestLine = reader.ReadLine() ?? string.Empty;
+                string line;
+                while (!string.IsNullOrEmpty(line = reader.ReadLine())) { }
 
-                    string[] parts = requestLine.Split(' ');
-                    bool found = parts.Length > 1 && parts[0] == "GET" && parts[1] == "/PowerSupplyMetadata.xml";
-                    byte[] body = Encoding.UTF8.GetBytes(found ? metadataXml() : "Not Found");
-                    string head = "HTTP/1.0 " + (found ? "200 OK" : "404 Not Found") + "\r\nContent-Type: " + (found ? "text/xml" : "text/plain")
-                        + "; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
-                    byte[] headBytes = Encoding.ASCII.GetBytes(head);
-                    NetworkStream stream = p_client.GetStream();
-                    stream.Write(headBytes, 0, headBytes.Length);
-                    stream.Write(body, 0, body.Length);
-                }
-            }
-            catch (IOException)
-            {
-                // The client went away; only this request ends.
+                string[] parts = requestLine.Split(' ');
+                bool found = parts.Length > 1 && parts[0] == "GET" && parts[1] == "/PowerSupplyMetadata.xml";
+                byte[] body = Encoding.UTF8.GetBytes(found ? metadataXml() : "Not Found");
+                string head = "HTTP/1.0 " + (found ? "200 OK" : "404 Not Found") + "\r\nContent-Type: " + (found ? "text/xml" : "text/plain")
+                    + "; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
+                byte[] headBytes = Encoding.ASCII.GetBytes(head);
+                NetworkStream stream = p_client.GetStream();
+                stream.Write(headBytes, 0, headBytes.Length);
+                stream.Write(body, 0, body.Length);
             }
         }
 
