@@ -71,6 +71,7 @@ namespace UserControls
 				if( _borderColor != value )
 				{
 					_borderColor = value;
+					Refresh();
 				}
 			}
 		}
@@ -249,6 +250,8 @@ namespace UserControls
 					DisplayRectangle.Y + halfBorderWidth, DisplayRectangle.Width - 1 - 2 * halfBorderWidth, 
 					DisplayRectangle.Height - 1 - 2 * halfBorderWidth );
 			}
+			penBorder.Dispose();
+			ledLightBrush.Dispose();
 		}
 
 		private void timer_Tick(object sender, EventArgs e)

@@ -248,6 +248,8 @@ namespace UserControls
                     DisplayRectangle.Width - 1 - ( 2 * myBorderOffset ),
                     DisplayRectangle.Height - 1 - ( 2 * myBorderOffset ) );
             }
+            p.Dispose();
+            b.Dispose();
         }
 
     }

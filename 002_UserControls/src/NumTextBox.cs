@@ -156,8 +156,9 @@ namespace UserControls
                     {
                         _doubleValue = value;
                         // Writing base.Text fires checkNumber, which recolours the box but does
-                        // not touch the stored value.
-                        base.Text = Convert.ToString( value, CultureInfo );
+                        // not touch the stored value. The format never uses an exponent, which
+                        // the pattern would reject.
+                        base.Text = value.ToString( "0.###############", CultureInfo );
                         IsValidNumber = true;
                     }
                 }
@@ -372,10 +373,11 @@ namespace UserControls
                     double resultValue = Convert.ToDouble( Text, CultureInfo );
                     if ( ( MinValue <= resultValue ) && ( resultValue <= MaxValue ) )
                     {
+                        // The commit event fires only when the value actually changes, or the box
+                        // held no number before, and the change was confirmed with Enter.
+                        bool changed = !IsValidNumber || ( _doubleValue != resultValue );
                         IsValidNumber = true;
-                        // The commit event fires only when the value actually changes and the
-                        // change was confirmed with Enter.
-                        if ( _doubleValue != resultValue )
+                        if ( changed )
                         {
                             _doubleValue = resultValue;
                             if ( _commited )
@@ -415,9 +417,9 @@ namespace UserControls
             }
             if ( IsValidNumber )
             {
-                // Rewrites the text in canonical form; for a "." culture, "+3." becomes "3" and
-                // "007.50" becomes "7.5". This fires checkNumber again.
-                base.Text = Convert.ToString( DoubleValue, CultureInfo );
+                // Rewrites the text in canonical form, never with an exponent; for a "." culture,
+                // "+3." becomes "3" and "007.50" becomes "7.5". This fires checkNumber again.
+                base.Text = DoubleValue.ToString( "0.###############", CultureInfo );
             }
             else
             {
