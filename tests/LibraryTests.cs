@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,6 +76,18 @@ namespace Tests
             Assert.StartsWith("Warning!", messages.Last());
         }
 
+        [Serializable]
+        public class Unexpected
+        {
+            public static bool Made;
+
+            [OnDeserialized]
+            private void made(StreamingContext p_context)
+            {
+                Made = true;
+            }
+        }
+
         [Fact]
         public void SerializerWritesAndReadsXmlAndBinaryAndReportsUnreadableFiles()
         {
@@ -99,6 +112,13 @@ namespace Tests
                 Assert.Null(SerializerDeserializer.DeserializeObjectFromFile<MetaData>(path, SerializationType.Xml));
                 Assert.Null(SerializerDeserializer.DeserializeFromXmlString<MetaData>("<broken"));
                 Assert.Equal(2, errors.Count);
+
+                // A binary file holding another type than the one asked for is refused before
+                // an object of that type is made.
+                Assert.True(SerializerDeserializer.SerializeObjectToFile(new Unexpected(), path, SerializationType.Binary));
+                Assert.Null(SerializerDeserializer.DeserializeObjectFromFile<List<string>>(path, SerializationType.Binary));
+                Assert.False(Unexpected.Made);
+                Assert.Equal(3, errors.Count);
             }
             finally
             {
@@ -156,6 +176,17 @@ namespace Tests
             data.SetBytes(Encoding.ASCII.GetBytes("\u0015RD104W0#\r"));
             Assert.False(data.IsAck);
             Assert.Equal(-1m, data.GlobalOffset);
+        }
+
+        [Fact]
+        public void UpDownArrowsWithoutAHandlerDoNothing()
+        {
+            var upDown = _engine.Ui(() => new UpDown());
+            _engine.Ui(() =>
+            {
+                Gui.Raise(Gui.Find<Control>(upDown, "pbUp"), "OnClick", EventArgs.Empty);
+                Gui.Raise(Gui.Find<Control>(upDown, "pbDown"), "OnClick", EventArgs.Empty);
+            });
         }
 
         private class KeyedNumTextBox : NumTextBox

@@ -1,5 +1,10 @@
+using System;
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using ComEngine;
 using GUI;
@@ -58,10 +63,68 @@ namespace Tests
         [Fact]
         public void UsbScannerOpensTheSupplyThroughTheFtdiStandIn()
         {
-            using (var session = new Session(_engine, "ps02.txt"))
+            bool found = false;
+            ComDeviceConnectingEventHandler connecting = (s, e) => found |= e.Bit;
+            AComInterface.ComDeviceConnecting += connecting;
+            try
             {
-                Assert.IsType<FrmPS02>(session.ConnectUsb("PS-02", "PS02-1001"));
-                Assert.Equal(ComInterfaceType.ComInterfaceUsb, session.Interfaces.Single().Type);
+                using (var session = new Session(_engine, "ps02.txt"))
+                {
+                    Assert.IsType<FrmPS02>(session.ConnectUsb("PS-02", "PS02-1001"));
+                    Assert.Equal(ComInterfaceType.ComInterfaceUsb, session.Interfaces.Single().Type);
+                    Assert.True(found);
+                }
+            }
+            finally
+            {
+                AComInterface.ComDeviceConnecting -= connecting;
+            }
+        }
+
+        /// <summary>A USB device whose metadata does not decode is let go and opened again on the next pass.</summary>
+        [Fact]
+        public void UsbDeviceThatFailsToStartIsTriedAgainOnTheNextPass()
+        {
+            var device = new TcpListener(IPAddress.Loopback, 0);
+            device.Start();
+            int requests = 0;
+            byte[] reply = Encoding.ASCII.GetBytes("\u0002\u0006RD004W0" + string.Concat(Enumerable.Repeat("ZZ", 200)) + "#\u0003\r");
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using (TcpClient client = device.AcceptTcpClient())
+                        {
+                            NetworkStream stream = client.GetStream();
+                            int b;
+                            while ((b = stream.ReadByte()) >= 0)
+                            {
+                                if (b == DataCodec.CEtx)
+                                {
+                                    Interlocked.Increment(ref requests);
+                                    stream.Write(reply, 0, reply.Length);
+                                }
+                            }
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
+
+            ComUsb.InitStatic();
+            Environment("127.0.0.1:" + ((IPEndPoint)device.LocalEndpoint).Port);
+            try
+            {
+                Gui.WaitUntil(() => requests >= 2, "a second start of the device");
+            }
+            finally
+            {
+                Environment(null);
+                device.Stop();
             }
         }
 
@@ -78,6 +141,7 @@ namespace Tests
                 LED[] leds = _engine.Ui(() => new[] { 1, 5 }.Select(slot => Gui.Find<LED>(window, "ledDevice" + slot)).ToArray());
                 Assert.Equal(new[] { Color.Blue, Color.Cyan }, _engine.Ui(() => leds.Select(l => l.ColorOn).ToArray()));
                 Assert.True(_engine.Ui(() => leds.All(l => l.On)));
+                Assert.Equal(new[] { "BumbleBee 2kV", "BumbleBee 200V" }, new[] { 0, 4 }.Select(slot => Session.CommandSet<CommandSetBumbleBee>((Form)Session.ProbeWindows(window)[slot]).Variant));
             }
         }
 
@@ -94,6 +158,22 @@ namespace Tests
                 Gui.WaitUntil(() => _engine.Ui(() => button.Text) == "No Device", "slot 1 emptied");
                 Assert.False(_engine.Ui(() => Gui.Find<LED>(window, "ledDevice1").On));
                 Assert.Equal("Open", _engine.Ui(() => Gui.Find<Button>(window, "btnOpenBumbleBee2").Text));
+            }
+        }
+
+        [Fact]
+        public void Ps02WarnsOfAProbeBeyondItsTwoSlotsAndAgainWhenItIsPluggedBack()
+        {
+            using (var session = new Session(_engine, "ps02-slot3.txt"))
+            {
+                session.ConnectXPort("PS-02", "PS02-1001");
+                Gui.WaitForMessage(_engine, "DeviceNumber=3");
+                Form sonic = _engine.Ui(() => session.MainWindow.MdiChildren.OfType<FrmSonic>().Single());
+
+                session.Send("unplug 3");
+                Gui.WaitUntil(() => _engine.Ui(() => sonic.IsDisposed), "the rejected probe's window to go");
+                session.Send("plug 3");
+                Gui.WaitForMessage(_engine, "DeviceNumber=3");
             }
         }
 

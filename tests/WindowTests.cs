@@ -182,6 +182,9 @@ namespace Tests
                 click(fly, "trBtnModeNeg");
                 Assert.Equal("01", hex(session, 4, 4, 2576, 1));
 
+                Session.CommandSet<CommandSetFireFly>(fly).PowerPress();
+                Assert.Equal("01", hex(session, 4, 4, 2051, 1));
+
                 var keyLock = _engine.Ui(() => Gui.Find<CheckBox>(fly, "chBxKeyboardLock"));
                 _engine.Ui(() => keyLock.Checked = true);
                 Assert.Equal("01", hex(session, 4, 4, 2605, 1));
@@ -191,6 +194,25 @@ namespace Tests
                 Assert.True(_engine.Ui(() => Gui.Find<Control>(fly, "trBtnModeNeg").Enabled));
 
                 Assert.Equal(new[] { "FireFly", "2.5 ns" }, dialogTexts(fly, "txBxModel", "txBxMainboardFirmware"));
+            }
+        }
+
+        [Fact]
+        public void FireFlyOfAnUnknownLayoutIsNotTakenAndTheScanGoesOn()
+        {
+            Form ps;
+            using (Session session = open(out ps))
+            {
+                poke(session, 4, DataCodec.CFireFlyMetadataAddr, "312E33");
+                session.Send("unplug 4");
+                Gui.WaitUntil(() => text(ps, "btnOpenBumbleBee4") == "No Device", "the FireFly to go");
+                session.Send("plug 4");
+                // The scan has asked for the layout when the read pointer stands at its register.
+                Gui.WaitUntil(() => hex(session, 4, 4, DataCodec.CFireFlyReadCommandAddr, 2) == "0004", "the scan to read the layout");
+                Assert.Equal("No Device", text(ps, "btnOpenBumbleBee4"));
+
+                poke(session, 4, DataCodec.CFireFlyMetadataAddr, "312E31");
+                Gui.WaitUntil(() => text(ps, "btnOpenBumbleBee4") == "Open", "the FireFly of layout 1.1");
             }
         }
 

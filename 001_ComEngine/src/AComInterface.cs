@@ -84,25 +84,29 @@ namespace ComEngine
         public byte[] ReadMessageSynchronous(byte[] p_writeMessage, bool p_delay = false)
         {
             _lock.WaitOne();
-
-            writeBytes(new byte[] { DataCodec.CStx });
-
-            writeBytes(p_writeMessage);
-
-            writeBytes(new byte[] { DataCodec.CEtx });
-
-            byte[] returnValue = readMessage();
-
-            if (p_delay)
+            try
             {
-                Thread.Sleep(_cDelay);
+                writeBytes(new byte[] { DataCodec.CStx });
+
+                writeBytes(p_writeMessage);
+
+                writeBytes(new byte[] { DataCodec.CEtx });
+
+                byte[] returnValue = readMessage();
+
+                if (p_delay)
+                {
+                    Thread.Sleep(_cDelay);
+                }
+
+                return returnValue;
             }
-
-            // The mutex is not released if writeBytes or readMessage throws; the abandoned mutex
-            // then surfaces as an exception to the next waiter.
-            _lock.ReleaseMutex();
-
-            return returnValue;
+            finally
+            {
+                // Released also when writeBytes or readMessage throws, so the next caller is not
+                // blocked.
+                _lock.ReleaseMutex();
+            }
         }
         #endregion
 

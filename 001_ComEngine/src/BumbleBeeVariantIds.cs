@@ -14,7 +14,7 @@ namespace ComEngine
 		/// <summary>
 		/// Identifier for the 200V 7nsek BumbleBee
 		/// </summary>
-		public const string bumbleBee_200_7  = "886-117-504\u00A0";
+		public const string bumbleBee_200_7  = "886-117-504";
 		/// <summary>
 		/// Identifier for the 400V 2nsek BumbleBee
 		/// </summary>

@@ -256,8 +256,8 @@ namespace ComEngine
 			FTDI ftdi = new FTDI();
 			FTDI.FT_STATUS ftStatus;
 			uint count = 0;
-			// Throws on a driver failure, which ends the scan loop. A count of zero gives an empty
-			// array.
+			// Throws on a driver failure; the scan pass catches it and the next pass asks again. A
+			// count of zero gives an empty array.
 			ftStatus = ftdi.GetNumberOfDevices(ref count);
 			if (ftStatus != FTDI.FT_STATUS.FT_OK)
 			{
@@ -283,14 +283,14 @@ namespace ComEngine
 			//return false if the thread is shutting down
 			while (true == ApplicationState.ApplicationState.IsRunning)
 			{
-                //fetch a list of all FTDI-Devices connected to the computer
-                //FTDI-Devices are basicaly all USB-Ports
-                FTDI.FT_DEVICE_INFO_NODE[] info = getFTDIDeviceList();
-
 				bool comDeviceFound = false;
 
 				try
 				{
+					//fetch a list of all FTDI-Devices connected to the computer
+					//FTDI-Devices are basicaly all USB-Ports
+					FTDI.FT_DEVICE_INFO_NODE[] info = getFTDIDeviceList();
+
 					HashSet<string> connectedSerialNumbers = new HashSet<string>();
 					HashSet<string> disconnectedSerialNumbers = new HashSet<string>();
 					// A node is accepted only if its type is known and its description equals
@@ -307,6 +307,7 @@ namespace ComEngine
 							// Every matching serial is recorded, including ones already known, so
 							// the pass below does not treat them as disconnected.
 							connectedSerialNumbers.Add(serialNumber);
+							comDeviceFound = true;
 							//only add devices that aren't in the instance-list already
 							if (false == _instances.ContainsKey(serialNumber))
 							{
@@ -314,13 +315,22 @@ namespace ComEngine
 								ComUsb comUsb = new ComUsb(port, description, serialNumber);
 								//storse this instance in the list
 								_instances.Add(serialNumber, comUsb);
-								//open the port
-								comUsb.Open();
-								//and initialize the communication by sending the activate command
-								//this call had to be in an thread because of the exit state
-								comUsb.DataCodec.Init();
-								//raise the ComDeviceAddedEvent to inform the codec above about the new device
-								raiseComDeviceConnected(comUsb);
+								try
+								{
+									//open the port
+									comUsb.Open();
+									//and initialize the communication by sending the activate command
+									//this call had to be in an thread because of the exit state
+									comUsb.DataCodec.Init();
+									//raise the ComDeviceAddedEvent to inform the codec above about the new device
+									raiseComDeviceConnected(comUsb);
+								}
+								catch (Exception)
+								{
+									// Closing releases the handle and takes the instance out of the
+									// list, so the next pass tries the device again.
+									comUsb.Close();
+								}
 								//call proccess events on the UI-Thread 
 								Application.DoEvents();
 							}

@@ -73,11 +73,12 @@ namespace ComEngine
 
         public static void Launch(XPortConnectionData p_Data)
         {
+            ComXPort l_com = null;
             try
             {
                 // The constructor connects at once; a refused or failed connection throws and is
                 // reported by the catch below.
-                var l_com = new ComXPort(p_Data);
+                l_com = new ComXPort(p_Data);
                 l_com.DataCodec.Init();
 
                 _instancesMutex.WaitOne();
@@ -89,7 +90,11 @@ namespace ComEngine
             catch (Exception)
             {
                 // Every exception here, including one from Init, is shown with this single
-                // message.
+                // message. A link that was already connected is closed again.
+                if (null != l_com)
+                {
+                    l_com.Close();
+                }
                 MessageBox.Show("Connect to the powersupply failed, the device is already connected to this or another PC.");
                 return;
             }

@@ -216,7 +216,7 @@ namespace ComEngine
         {
             try
             {
-                this._dataCodec.Write(_deviceNumber, 4, false, CPowerPressAddr, 1, new byte[] { 1 }, false);
+                this._dataCodec.Write(_deviceNumber, 4, false, CPowerPressAddr, 1, this._dataCodec.Encode("01"), false);
             }
             catch (Exception)
             {

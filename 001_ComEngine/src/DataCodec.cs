@@ -179,9 +179,7 @@ namespace ComEngine
                     switch (metaData.UUID)
                     {
                         case "886-112-504":
-                        // This UUID ends in a no-break space (U+00A0), which is not trimmed by the
-                        // reader, so it must stay in the literal to match.
-                        case "886-117-504\u00A0":
+                        case "886-117-504":
                             maxMicroAmps = new Decimal(1, 0, 0, false, 1);
                             model = "BumbleBee 200V";
                             break;
@@ -413,7 +411,7 @@ namespace ComEngine
 
         /// <summary>
         /// The version string at register 4 picks the field map; a version other than 1.1 or 1.2
-        /// leaves map null and the loop then throws.
+        /// gives an empty string, which callers treat as no probe.
         /// </summary>
         public String RDMappedMetaData(byte p_device, byte p_I2CAddr, bool p_byteWise)
         {
@@ -428,6 +426,8 @@ namespace ComEngine
                 case "1.2":
                     map = MetadataMaps.v12;
                     break;
+                default:
+                    return String.Empty;
             }
 
             String csv = String.Empty;
@@ -749,13 +749,14 @@ namespace ComEngine
         #region private Thread work
         /// <summary>
         /// Waits until a ComProbeConnected handler is attached, then polls each slot in turn.
-        /// Errors from one probe are dropped so the others keep running.
+        /// Errors from one probe are dropped so the others keep running. Close and the end of the
+        /// program also end the wait.
         /// </summary>
         private void work(object data)
         {
             Stopwatch sw = new Stopwatch();
             int cnt = 0;
-            while (null == ComProbeConnected)
+            while (null == ComProbeConnected && _working && ApplicationState.ApplicationState.IsRunning)
             {
                 Thread.Sleep(CSleepMs);
             }
@@ -878,7 +879,7 @@ namespace ComEngine
             switch (uuid)
             {
                 case "886-112-504":
-                case "886-117-504\u00A0":
+                case "886-117-504":
                     maxMicroAmps = new Decimal(1, 0, 0, false, 1);
                     displayModel = "BumbleBee 200V";
                     recognized = true;
@@ -981,7 +982,8 @@ namespace ComEngine
         }
 
         /// <summary>
-        /// Returns false only when the slot already holds a probe with the same serial number.
+        /// Returns false only when the slot already holds a probe with the same serial number. A
+        /// probe with another serial number is closed, as the caller replaces it.
         /// </summary>
         private bool CheckRemoveCommandSet(int p_idx, string p_serialNumber)
         {
@@ -993,6 +995,7 @@ namespace ComEngine
             {
                 return false;
             }
+            _aCommandSet[p_idx].Close();
             return true;
         }
 

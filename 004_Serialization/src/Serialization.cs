@@ -104,6 +104,7 @@ namespace Serialization
                 {
                     // Deserialize object from binary format
                     BinaryFormatter deserializer = new BinaryFormatter();
+                    deserializer.Binder = new ExpectedTypesBinder(typeof(T));
                     p_deserializedObj = (T)deserializer.Deserialize(fileStream);
                 }
                 else if (p_serializeType == SerializationType.Xml)

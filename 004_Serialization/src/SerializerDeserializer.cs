@@ -77,6 +77,7 @@ namespace Serialization
                 if (p_serializeType == SerializationType.Binary)
                 {
                     BinaryFormatter binaryFormatter = new BinaryFormatter();
+                    binaryFormatter.Binder = new ExpectedTypesBinder(typeof(T));
                     objectDeSerializeResult = (T)binaryFormatter.Deserialize(objectFileStreamer);
                 }
                 else if (p_serializeType == SerializationType.Xml)

@@ -44,7 +44,7 @@ namespace GUI
         {
             _commandSet.DataReceived -= _commandSet_DataReceived;
             _commandSet.DeviceRemoved -= new DeviceRemovedEventHandler(_commandSet_DeviceRemoved);
-            _frmMetadata.Close();
+            _frmMetadata.Dispose();
         }
 
         private void _commandSet_DataReceived(object sender)

@@ -75,7 +75,7 @@ namespace GUI
             // Both handlers are removed so the command set stops calling into a closed form.
             _commandSet.DataReceived -= _commandSet_DataReceived;
             _commandSet.DeviceRemoved -= _commandSet_DeviceRemoved;
-            _frmMetadata.Close();       //! close the metadata form as well
+            _frmMetadata.Dispose();     //! dispose the metadata form as well
         }
 
         /** \brief return the actual display color.
@@ -262,7 +262,7 @@ namespace GUI
             if (InvokeRequired)
             {
                 // Close must run on the UI thread. It raises FormClosing, which unsubscribes and
-                // closes the metadata window.
+                // disposes the metadata window.
                 Invoke(new Action<object>(_commandSet_DeviceRemoved), new object[] { sender });
                 return;
             }

@@ -47,9 +47,9 @@ namespace GUI
         private void FrmHSDP2000_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Detached so the command set no longer calls into this closed form. The metadata
-            // window is owned here and closes with it.
+            // window is owned here and is disposed with it.
             _commandSet.DeviceRemoved -= new DeviceRemovedEventHandler(_commandSet_DeviceRemoved);
-            _frmMetadata.Close();
+            _frmMetadata.Dispose();
         }
 
         private void FrmHSDP2000_Load(object sender, EventArgs e)

@@ -35,7 +35,7 @@ namespace GUI
         /// So during testing the wire harness the tester will get a warning if (s)he opens a device twice,
         /// one time via USB and one time via in XPORT.
         /// </summary>
-        private static HashSet<string> _serialNumbers = new HashSet<string>();
+        private static List<string> _serialNumbers = new List<string>();
 
         /// <summary>
         /// While flag that keep the background thread alive.
@@ -98,8 +98,8 @@ namespace GUI
                 MessageBox.Show("The powersupply PS-02 has just been connected twice (via USB and via XPORT). Please remove one of the two instances!");
             }
 
-            // On a duplicate the warning is shown but the form still opens, and Add changes
-            // nothing. The set then holds one entry for two windows.
+            // On a duplicate the warning is shown but the form still opens. The list then holds
+            // one entry for each of the two windows.
             _serialNumbers.Add(serialNumber);
         }
 
@@ -146,8 +146,8 @@ namespace GUI
         /// <param name="e">Closing event.</param>
         private void FrmPS02_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Because two windows can share one entry, closing either of them removes the serial
-            // and the other window is no longer counted.
+            // Removes this window's entry only, so a second window of the same unit is still
+            // counted.
             _serialNumbers.Remove(getDc().MetaData.SerialNumber);
 
             this._working = false;
@@ -394,8 +394,12 @@ namespace GUI
                 return;
             }
 
-            // DeviceNumber must be 1 or 2 here. There is no catch in this handler.
+            // A probe outside slots 1 and 2 was rejected by the connect handler and has no slot.
             int idx = e.ACommandSet.DeviceNumber - 1;
+            if (idx >= this._iProbes.Length)
+            {
+                return;
+            }
             this._deviceButton[idx].Text = "No Device";
             this._led[idx].On = false;
             this._iProbes[idx] = null;

@@ -35,10 +35,10 @@ namespace GUI
 
         /// <summary>
         /// Shared by every PS-03 window. The constructor adds this unit's serial and FormClosing
-        /// removes it, so a serial already present means the unit is open through a second
-        /// interface.
+        /// removes that one entry, so a serial already present means the unit is open through a
+        /// second interface.
         /// </summary>
-        private static HashSet<String> _serialNumbers = new HashSet<String>();
+        private static List<String> _serialNumbers = new List<String>();
 
         #endregion const and member declarations
 

@@ -12,9 +12,10 @@ namespace GUI {
     public partial class FrmPS08 : Form {
         /// <summary>
         /// Shared by every open PS-08 panel, so the same unit opened over both USB and XPort can be
-        /// spotted. An entry is added in the constructor and removed in FormClosing.
+        /// spotted. An entry is added in the constructor and that one entry is removed in
+        /// FormClosing.
         /// </summary>
-        private static HashSet<string> _serialNumbers = new HashSet<string>();
+        private static List<string> _serialNumbers = new List<string>();
         private const int _cSleepMs = 1000;
         private const int _cWidth = 260;
         private const int _cHeight = 305;
@@ -55,8 +56,8 @@ namespace GUI {
                 // TrimEnd with an empty array trims trailing white space only.
                 MessageBox.Show("The powersupply PS-08 with the serial number " + (serialNumber.ToString().TrimEnd(Array.Empty<char>())) + " has just been connected twice (via USB and via XPORT). Please remove one of the two instances!");
             }
-            // The warning does not stop the second panel from opening, and adding a serial that is
-            // already present leaves the set unchanged.
+            // The warning does not stop the second panel from opening, which adds an entry of its
+            // own.
             _serialNumbers.Add(serialNumber);
         }
 

@@ -43,7 +43,7 @@ namespace GUI
             // A new delegate for the same method and target compares equal, so this removes the
             // handler added in the constructor.
             _commandSet.DeviceRemoved -= new ComEngine.DeviceRemovedEventHandler(_commandSet_DeviceRemoved);
-            _frmMetadata.Close();
+            _frmMetadata.Dispose();
         }
 
         private void FrmSonic_Load(object sender, EventArgs e)

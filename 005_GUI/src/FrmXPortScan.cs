@@ -111,6 +111,7 @@ namespace GUI
                     }
                     catch (Exception e)
                     {
+                        udpClient.Close();
                         MessageBox.Show("Broadcast-Search failed. Exception is : " + e?.ToString() + ", stack trace is : " + e.StackTrace + ".");
                     }
                 }
@@ -119,7 +120,8 @@ namespace GUI
 
         /// <summary>
         /// Listens until a receive fails, which is normally the 2 s timeout. The exception is
-        /// swallowed and the title reset, so "(Searching)" clears when that thread ends.
+        /// swallowed, the client closed and the title reset, so "(Searching)" clears when that
+        /// thread ends.
         /// </summary>
         void run(UdpClient udpClient)
         {
@@ -137,6 +139,7 @@ namespace GUI
             }
             finally
             {
+                udpClient.Close();
                 setTitle(_cTitle);
             }
         }

@@ -36,12 +36,18 @@ namespace GUI
 
         private void pbUp_Click(object sender, EventArgs e)
         {
-            Up(this, new EventArgs()); 
+            if (null != Up)
+            {
+                Up(this, new EventArgs());
+            }
         }
 
         private void pbDown_Click(object sender, EventArgs e)
         {
-            Down(this, new EventArgs()); 
+            if (null != Down)
+            {
+                Down(this, new EventArgs());
+            }
         }
 
         /// <summary>
