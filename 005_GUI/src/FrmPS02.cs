@@ -90,7 +90,7 @@ namespace GUI
             }
 
             // The unit's own serial is used here, not the interface serial in the title, so the
-            // same unit opened once via USB and once via XPort gives the same key. The set is
+            // same unit opened once via USB and once via XPort gives the same key. The list is
             // static and shared by every PS-02 window.
             var serialNumber = getDc().MetaData.SerialNumber;
             if (_serialNumbers.Contains(serialNumber))
