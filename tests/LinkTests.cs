@@ -72,7 +72,8 @@ namespace Tests
                 {
                     Assert.IsType<FrmPS02>(session.ConnectUsb("PS-02", "PS02-1001"));
                     Assert.Equal(ComInterfaceType.ComInterfaceUsb, session.Interfaces.Single().Type);
-                    Assert.True(found);
+                    // The scan pass announces what it found after it has opened the device.
+                    Gui.WaitUntil(() => found, "a scan pass that found the device");
                 }
             }
             finally
