@@ -226,7 +226,7 @@ namespace Tests
             }
         }
 
-        /// <summary>Clicks a slot's button and returns the probe window it shows or hides, and its command set.</summary>
+        /// <summary>Clicks a slot's button and returns the probe window it shows or hides.</summary>
         public Form ToggleProbe(Form p_psWindow, int p_slot)
         {
             Engine.Ui(() => Gui.Find<Button>(p_psWindow, "btnOpenBumbleBee" + p_slot).PerformClick());
