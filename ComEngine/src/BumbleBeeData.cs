@@ -14,7 +14,7 @@ namespace ComEngine
         /// Divides 16 to give the scale of the offset fields; a value of 0 makes SetBytes throw
         /// DivideByZeroException.
         /// </summary>
-        private decimal CScaleVoltDivider;
+        private decimal _scaleVoltDivider;
 
 		/// <summary>
 		/// Each device is assigned a unique number.
@@ -150,12 +150,12 @@ namespace ComEngine
         /// <summary>
         /// Constructor.
         /// </summary>
-        public BumbleBeeData(byte p_deviceNumber, decimal cScaleVoltDivider)
+        public BumbleBeeData(byte p_deviceNumber, decimal p_scaleVoltDivider)
         {
             DeviceNumber = p_deviceNumber;
             // IsAck stays false until SetBytes decodes an acknowledged reply.
             IsAck = false;
-            CScaleVoltDivider = cScaleVoltDivider;
+            _scaleVoltDivider = p_scaleVoltDivider;
         }
 
         /// <summary>
@@ -180,8 +180,8 @@ namespace ComEngine
                 LEDOutNeg = (0x02 & textToByte(p_bytes, 6)) != 0;
                 LEDOutMain = (0x04 & textToByte(p_bytes, 6)) != 0;
 
-                // Offsets use the scale 16 / CScaleVoltDivider, e.g. 4 for a divider of 4.
-                DecimalAsBytes tmpDecimalAsBytes = new DecimalAsBytes(16 / CScaleVoltDivider);
+                // Offsets use the scale 16 / _scaleVoltDivider, e.g. 4 for a divider of 4.
+                DecimalAsBytes tmpDecimalAsBytes = new DecimalAsBytes(16 / _scaleVoltDivider);
                 tmpDecimalAsBytes.SetHB(textToByte(p_bytes, 7));
                 tmpDecimalAsBytes.SetLB(textToByte(p_bytes, 8));
                 GlobalOffset = tmpDecimalAsBytes.GetDecimal();
@@ -192,17 +192,17 @@ namespace ComEngine
                 tmpDecimalAsBytesRaw.SetLB(textToByte(p_bytes, 8));
                 GlobalOffsetRaw = tmpDecimalAsBytesRaw.GetDecimal();
 
-                DecimalAsBytes tmpDecimalAsBytesA = new DecimalAsBytes(16 / CScaleVoltDivider);
+                DecimalAsBytes tmpDecimalAsBytesA = new DecimalAsBytes(16 / _scaleVoltDivider);
                 tmpDecimalAsBytesA.SetHB(textToByte(p_bytes, 9));
                 tmpDecimalAsBytesA.SetLB(textToByte(p_bytes, 10));
                 OffsetStepSmall = tmpDecimalAsBytesA.GetDecimal();
 
-                DecimalAsBytes tmpDecimalAsBytesB = new DecimalAsBytes(16 / CScaleVoltDivider);
+                DecimalAsBytes tmpDecimalAsBytesB = new DecimalAsBytes(16 / _scaleVoltDivider);
                 tmpDecimalAsBytesB.SetHB(textToByte(p_bytes, 11));
                 tmpDecimalAsBytesB.SetLB(textToByte(p_bytes, 12));
                 OffsetStepLarge = tmpDecimalAsBytesB.GetDecimal();
 
-                DecimalAsBytes tmpDecimalAsBytesC = new DecimalAsBytes(16 / CScaleVoltDivider);
+                DecimalAsBytes tmpDecimalAsBytesC = new DecimalAsBytes(16 / _scaleVoltDivider);
                 tmpDecimalAsBytesC.SetHB(textToByte(p_bytes, 13));
                 tmpDecimalAsBytesC.SetLB(textToByte(p_bytes, 14));
                 OffsetStepExtraLarge = tmpDecimalAsBytesC.GetDecimal();
@@ -227,8 +227,6 @@ namespace ComEngine
                 // This is the flags: bitwise condition and temperature compensation.
                 ConditionBits = textToByte(p_bytes, 21);
 
-                textToByte(p_bytes, 21);
-
 
                 // This is the temperature.
                 int pos26 = 2 * 26;
@@ -246,7 +244,7 @@ namespace ComEngine
                 }
                 // Raw value / 5 - 50 gives degrees Celsius, e.g. 350 gives 20. The result is then
                 // held within -20 to 80.
-                TemperatureAverage = (decimal)tmpUShortAsBytesD.GetUShort() / 5.0m - 50.0m;
+                TemperatureAverage = tmpUShortAsBytesD.GetUShort() / 5.0m - 50.0m;
                 TemperatureAverage = Clamp(TemperatureAverage, -20, 80);
                 // A smoothed value of exactly 0 counts as unset, so the current reading seeds the
                 // filter instead of being pulled towards 0.

@@ -424,7 +424,7 @@ namespace ComEngine
 			{
 				b = readByte();
 				//if nothing arrived then the usb port is obviously gone
-				if ((byte)0 == b)
+				if (0 == b)
 				{
 					Close();
 					return new byte[0];

@@ -24,7 +24,7 @@ namespace ComEngine
 
 
         private bool _closed;
-        private static IPAddress _ipAdress;
+        private static IPAddress _ipAddress;
         /// <summary>
         /// Fixed four-byte query sent to each connected device on every scan pass.
         /// </summary>
@@ -49,8 +49,8 @@ namespace ComEngine
         private ComXPort(XPortConnectionData p_Data)
         {
             _data = p_Data;
-            _tcpClient.ReceiveTimeout = 1000;
-            _tcpClient.SendTimeout = 1000;
+            _tcpClient.ReceiveTimeout = _cTimeoutMs;
+            _tcpClient.SendTimeout = _cTimeoutMs;
             _tcpClient.Connect(p_Data.IP, _cPort);
             _dataCodec = new DataCodec(this);
             _closed = false;
@@ -143,7 +143,7 @@ namespace ComEngine
         {
             // Created once outside the loop, so devices found dead earlier stay in it and are
             // closed again on each pass; Close ignores repeats.
-            var l_newlist = new HashSet<ComXPort>();
+            var l_unreachable = new HashSet<ComXPort>();
 
             while (ApplicationState.ApplicationState.IsRunning)
             {
@@ -153,8 +153,8 @@ namespace ComEngine
                 {
                     try
                     {
-                        _ipAdress = IPAddress.Parse(l_xport._data.IP);
-                        _ipEndpoint = new IPEndPoint(_ipAdress, _cXPort);
+                        _ipAddress = IPAddress.Parse(l_xport._data.IP);
+                        _ipEndpoint = new IPEndPoint(_ipAddress, _cXPort);
 
                         
                         // Any send error, or no reply within the one-second receive timeout, marks
@@ -165,14 +165,14 @@ namespace ComEngine
                     }
                     catch (Exception)
                     {
-                        l_newlist.Add(l_xport);
+                        l_unreachable.Add(l_xport);
                         continue;
                     }
                 }
 
                 _instancesMutex.ReleaseMutex();
 
-                foreach (var l_xport in l_newlist)
+                foreach (var l_xport in l_unreachable)
                 {
                     l_xport.Close();
                 }
@@ -250,7 +250,7 @@ namespace ComEngine
             var l_resultb = new byte[l_result.Count];
             for (var i = 0; i < l_result.Count; i++)
             {
-                l_resultb[i] = (l_result[i]);
+                l_resultb[i] = l_result[i];
             }
             return l_resultb;
         }

@@ -277,22 +277,22 @@ namespace ComEngine
         /// </summary>
         public decimal CMaxOffsetVolt500
         {
-            get { return 2000 * _multiplier; }
+            get { return _CMaxOffsetVolt500 * _multiplier; }
         }
 
         public decimal CMaxOffsetVolt250
         {
-            get { return 1000 * _multiplier; }
+            get { return _CMaxOffsetVolt250 * _multiplier; }
         }
 
         public decimal CMaxOffsetVolt100
         {
-            get { return 400 * _multiplier; }
+            get { return _CMaxOffsetVolt100 * _multiplier; }
         }
 
         public decimal CMaxOffsetVolt50
         {
-            get { return 200 * _multiplier; }
+            get { return _CMaxOffsetVolt50 * _multiplier; }
         }
 
         #endregion // Properties
@@ -348,8 +348,8 @@ namespace ComEngine
         /// </summary>
         public override void RD()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, CRGBColorAddr, 24);
-            IsAck = (process[0] == '\u0006') ? true : false; // 0x6 => ACK
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, CRGBColorAddr, DataCodec.CDataBlockLen);
+            IsAck = process[0] == DataCodec.CACK;
 
             if (!this.IsAck)
             {
@@ -402,7 +402,7 @@ namespace ComEngine
         {
             // Reply bytes 8 to 11 hold the two register bytes as four ASCII hex characters, the
             // same layout every single-value read here uses.
-            byte[] process = this._dataCodec.Read(this._deviceNumber, 4, false, 423, 2);
+            byte[] process = this._dataCodec.Read(this._deviceNumber, DataCodec.CI2CBumbleBee, false, 423, 2);
             UShortAsBytes refrCount = new UShortAsBytes();
 
             refrCount.SetText(new byte[] { process[8], process[9], process[10], process[11] });
@@ -417,7 +417,7 @@ namespace ComEngine
         /// <returns></returns>
         public UInt16 RDWriteBlock()
         {
-            byte[] process = this._dataCodec.Read(this._deviceNumber, 4, false, 422, 1);
+            byte[] process = this._dataCodec.Read(this._deviceNumber, DataCodec.CI2CBumbleBee, false, 422, 1);
             UShortAsBytes writeBlock = new UShortAsBytes();
 
             // high byte is padded with ASCII '0'
@@ -432,7 +432,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDOffsetErrorCorrection_500()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 360, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 360, 2);
             // Offset corrections use the same 16 / multiplier scale as the global offset, so they
             // read back in the units the writers use.
             DecimalAsBytes offsetCorrection = new DecimalAsBytes((16 / (_multiplier / 1.0M)));
@@ -453,7 +453,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDOffsetErrorCorrection_250()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 362, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 362, 2);
             DecimalAsBytes offsetCorrection = new DecimalAsBytes((16 / (_multiplier / 1.0M)));
 
             try
@@ -470,7 +470,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDOffsetErrorCorrection_100()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 364, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 364, 2);
             DecimalAsBytes offsetCorrection = new DecimalAsBytes((16 / (_multiplier / 1.0M)));
 
             try
@@ -487,7 +487,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDOffsetErrorCorrection_50()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 366, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 366, 2);
             DecimalAsBytes offsetCorrection = new DecimalAsBytes((16 / (_multiplier / 1.0M)));
 
             try
@@ -505,7 +505,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDFactoryOffsetErrorCorrection_500()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 376, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 376, 2);
             DecimalAsBytes offsetCorrection = new DecimalAsBytes((16 / (_multiplier / 1.0M)));            
 
             try
@@ -522,7 +522,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDFactoryOffsetErrorCorrection_250()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 378, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 378, 2);
             DecimalAsBytes offsetCorrection = new DecimalAsBytes((16 / (_multiplier / 1.0M)));           
 
             try
@@ -539,7 +539,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDFactoryOffsetErrorCorrection_100()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 380, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 380, 2);
             // Uses the Multiplier property, which returns the same _multiplier field the other
             // readers use.
             DecimalAsBytes offsetCorrection = new DecimalAsBytes((16 / (Multiplier / 1.0M)));            
@@ -558,7 +558,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDFactoryOffsetErrorCorrection_50()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 382, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 382, 2);
             DecimalAsBytes offsetCorrection = new DecimalAsBytes((16 / (Multiplier / 1.0M)));           
 
             try
@@ -576,7 +576,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDGainErrorCorrection_500()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 368, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 368, 2);
             // Gain corrections use a fixed scale of 16384 that does not depend on the multiplier.
             DecimalAsBytes gainCorrection = new DecimalAsBytes(16384);
 
@@ -594,7 +594,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDGainErrorCorrection_250()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 370, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 370, 2);
             DecimalAsBytes gainCorrection = new DecimalAsBytes(16384);
 
             try
@@ -611,7 +611,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDGainErrorCorrection_100()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 372, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 372, 2);
             DecimalAsBytes gainCorrection = new DecimalAsBytes(16384);
 
             try
@@ -628,7 +628,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDGainErrorCorrection_50()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 374, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 374, 2);
             DecimalAsBytes gainCorrection = new DecimalAsBytes(16384);
 
             try
@@ -645,7 +645,7 @@ namespace ComEngine
         /// </summary>
         public Int16 RDOffsetErrorCorrection_500_AsShort()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 360, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 360, 2);
             UShortAsBytes offsetCorrection = new UShortAsBytes();
 
             try
@@ -658,7 +658,7 @@ namespace ComEngine
 
         public Int16 RDOffsetErrorCorrection_250_AsShort()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 362, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 362, 2);
             UShortAsBytes offsetCorrection = new UShortAsBytes();
 
             try
@@ -670,7 +670,7 @@ namespace ComEngine
         }
         public Int16 RDOffsetErrorCorrection_100_AsShort()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 364, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 364, 2);
             UShortAsBytes offsetCorrection = new UShortAsBytes();
 
             try
@@ -683,7 +683,7 @@ namespace ComEngine
 
         public Int16 RDOffsetErrorCorrection_50_AsShort()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, 366, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, 366, 2);
             UShortAsBytes offsetCorrection = new UShortAsBytes();
 
             try
@@ -701,7 +701,7 @@ namespace ComEngine
         /// <returns></returns>
         public Decimal RDTemperatureAverage_AsDecimal()
         {
-            Byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, CTemperatureAverageHBAddr, 2);
+            Byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, CTemperatureAverageHBAddr, 2);
             UShortAsBytes tempCorrection = new UShortAsBytes();
 
             try
@@ -721,7 +721,7 @@ namespace ComEngine
         public byte RDConditionBits()
         {
             // No try block here: a short reply or a non-hex reply throws to the caller.
-            byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, CConditionBitsAddr, 1);
+            byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CBumbleBee, false, CConditionBitsAddr, 1);
             /// <summary>
             /// Bit 0:	Bumblebee has been switched off by overtemperature switch
             /// Bit 1:	Module has been switched off due to a more than 60% variation of the supply voltage
@@ -744,10 +744,10 @@ namespace ComEngine
         /// <param name="p_value"></param>
         public void WRRGBColor(Byte p_value)
         {
-            this._dataCodec.Write(_deviceNumber, 4, false, CRGBColorAddr, 1, this._dataCodec.Encode(p_value.ToString("X2")), false);
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, CRGBColorAddr, 1, this._dataCodec.Encode(p_value.ToString("X2")), false);
             // Each configuration write is followed by a save command; the second argument 5 is
             // common to all save commands in this file.
-            this._dataCodec.Command(_deviceNumber, 4, false, 3, 5, false); // 0x0305 => SaveConfiguration
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 3, 5, false); // 0x0305 => SaveConfiguration
         }
 
         /// <summary>
@@ -758,8 +758,8 @@ namespace ComEngine
         {
             // This overwrites the shared encoder's value; WROffsetSteps reuses the same instance.
             _globalOffset.SetDecimal(p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, CGlobalOffsetHBAddr, 2, this._globalOffset.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 6, 5, false); // 0x0605 => SaveGlobalOffset
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, CGlobalOffsetHBAddr, 2, this._globalOffset.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 6, 5, false); // 0x0605 => SaveGlobalOffset
         }
 
         /// <summary>
@@ -773,12 +773,12 @@ namespace ComEngine
             // Each step is encoded and written before the encoder is reused for the next step, so
             // the order of these pairs must be kept.
             _globalOffset.SetDecimal(p_offsetStepSmall);
-            this._dataCodec.Write(_deviceNumber, 4, false, COffsetStepSmallHBAddr, 2, this._globalOffset.GetText(), false);
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, COffsetStepSmallHBAddr, 2, this._globalOffset.GetText(), false);
             _globalOffset.SetDecimal(p_offsetStepLarge);
-            this._dataCodec.Write(_deviceNumber, 4, false, COffsetStepLargeHBAddr, 2, this._globalOffset.GetText(), false);
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, COffsetStepLargeHBAddr, 2, this._globalOffset.GetText(), false);
             _globalOffset.SetDecimal(p_offsetStepExtraLarge);
-            this._dataCodec.Write(_deviceNumber, 4, false, COffsetStepExtraLargeHBAddr, 2, this._globalOffset.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x0A, 5, false); // 0x0A05 => SaveOffsetStepValue
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, COffsetStepExtraLargeHBAddr, 2, this._globalOffset.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x0A, 5, false); // 0x0A05 => SaveOffsetStepValue
         }
 
         /// <summary>
@@ -787,9 +787,9 @@ namespace ComEngine
         /// <param name="p_active"></param>
         public void WROffsetSyncActive(bool p_active)
         {
-            _dataCodec.Write(_deviceNumber, 4, false, COffsetSyncActiveAddr, 1, DataCodec.Encode(((Byte)(p_active ? CCheckboxOn : CCheckboxOff)).ToString("X2")), false);
+            _dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, COffsetSyncActiveAddr, 1, DataCodec.Encode(((Byte)(p_active ? CCheckboxOn : CCheckboxOff)).ToString("X2")), false);
             // This sends the same 0x0A05 save command as WROffsetSteps.
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x0A, 5, false); // 0x0A05 => SaveOffsetStepValue
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x0A, 5, false); // 0x0A05 => SaveOffsetStepValue
         }
 
         /// <summary>
@@ -798,8 +798,8 @@ namespace ComEngine
         /// <param name="p_active"></param>
         public void WRKeyboardBuzzerActive(bool p_active)
         {
-            _dataCodec.Write(_deviceNumber, 4, false, CKeyboardBuzzerActiveAddr, 1, DataCodec.Encode(((Byte)(p_active ? CCheckboxOn : CCheckboxOff)).ToString("X2")), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x0A, 5, false); // 0x0A05 => SaveOffsetStepValue
+            _dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, CKeyboardBuzzerActiveAddr, 1, DataCodec.Encode(((Byte)(p_active ? CCheckboxOn : CCheckboxOff)).ToString("X2")), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x0A, 5, false); // 0x0A05 => SaveOffsetStepValue
         }
 
         /// <summary>
@@ -811,8 +811,8 @@ namespace ComEngine
         {
             // Active sets bit 0 and remember sets bit 1, so both together give 0x03.
             Byte lvalue = (Byte)((p_active ? CCheckboxOn : CCheckboxOff) | (p_mem ? COverloadBuzzerMemOn : COverloadBuzzerMemOff));
-            _dataCodec.Write(_deviceNumber, 4, false, COverloadBuzzerActiveAndMemAddr, 1, DataCodec.Encode(lvalue.ToString("X2")), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x0A, 5, false); // 0x0A05 => SaveOffsetStepValue
+            _dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, COverloadBuzzerActiveAndMemAddr, 1, DataCodec.Encode(lvalue.ToString("X2")), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x0A, 5, false); // 0x0A05 => SaveOffsetStepValue
         }
 
         /// <summary>
@@ -824,8 +824,8 @@ namespace ComEngine
         {
             // Keylock sets bit 0 and LEDs off sets bit 1; both together give 0x03.
             Byte lvalue = (Byte)((p_keylock ? CCheckboxOn : CCheckboxOff) | (p_ledsoff ? CLEDOff : CLEDsNotOff));
-            _dataCodec.Write(_deviceNumber, 4, false, CKeylockAndLEDOffAddr, 1, DataCodec.Encode(lvalue.ToString("X2")), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x0B, 5, false); // 0x0B05 => SaveKeylockAndLEDOff
+            _dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, CKeylockAndLEDOffAddr, 1, DataCodec.Encode(lvalue.ToString("X2")), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x0B, 5, false); // 0x0B05 => SaveKeylockAndLEDOff
         }
 
         /// <summary>
@@ -834,8 +834,8 @@ namespace ComEngine
         /// <param name="p_mode"></param>
         public void WRMode(Byte p_mode)
         {            
-            _dataCodec.Write(_deviceNumber, 4, false, CModeAddr, 1, DataCodec.Encode(p_mode.ToString("X2")), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x01, 5, false); // 0x0105 => SaveOVEMode
+            _dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, CModeAddr, 1, DataCodec.Encode(p_mode.ToString("X2")), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x01, 5, false); // 0x0105 => SaveOVEMode
         }
 
         /// <summary>
@@ -848,8 +848,8 @@ namespace ComEngine
             // writing does not change the shared encoder.
             DecimalAsBytes base1 = new DecimalAsBytes(16 / (Multiplier / 1.0M));
             base1.SetDecimal(p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, 360, 2, base1.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, 360, 2, base1.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
         }
 
         /// <summary>
@@ -860,8 +860,8 @@ namespace ComEngine
         {
             DecimalAsBytes base1 = new DecimalAsBytes((16 / (Multiplier / 1.0M)));
             base1.SetDecimal(p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, 362, 2, base1.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, 362, 2, base1.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
         }
 
         /// <summary>
@@ -872,8 +872,8 @@ namespace ComEngine
         {
             DecimalAsBytes base1 = new DecimalAsBytes((16 / (Multiplier / 1.0M)));
             base1.SetDecimal(p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, 364, 2, base1.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, 364, 2, base1.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
         }
 
         /// <summary>
@@ -884,8 +884,8 @@ namespace ComEngine
         {
             DecimalAsBytes base1 = new DecimalAsBytes((16 / (Multiplier / 1.0M)));
             base1.SetDecimal(p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, 366, 2, base1.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, 366, 2, base1.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
         }
 
         /// <summary>
@@ -895,32 +895,32 @@ namespace ComEngine
         {
             UShortAsBytes tempAsBytes = new UShortAsBytes();
             tempAsBytes.SetUShort((ushort)p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, 360, 2, tempAsBytes.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, 360, 2, tempAsBytes.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
         }
 
         public void WROffsetErrorCorrection_250(short p_value)
         {
             UShortAsBytes tempAsBytes = new UShortAsBytes();
             tempAsBytes.SetUShort((ushort)p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, 362, 2, tempAsBytes.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, 362, 2, tempAsBytes.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
         }
 
         public void WROffsetErrorCorrection_100(short p_value)
         {
             UShortAsBytes tempAsBytes = new UShortAsBytes();
             tempAsBytes.SetUShort((ushort)p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, 364, 2, tempAsBytes.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, 364, 2, tempAsBytes.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
         }
 
         public void WROffsetErrorCorrection_50(short p_value)
         {
             UShortAsBytes tempAsBytes = new UShortAsBytes();
             tempAsBytes.SetUShort((ushort)p_value);
-            this._dataCodec.Write(_deviceNumber, 4, false, 366, 2, tempAsBytes.GetText(), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, 366, 2, tempAsBytes.GetText(), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x07, 5, false);// 0x0705 => SaveFactoryValueOffsetResidual
         }
 
         /// <summary>
@@ -931,8 +931,8 @@ namespace ComEngine
         {
             // The condition byte is written at address 321, the same address RDConditionBits
             // reads.
-            _dataCodec.Write(_deviceNumber, 4, false, CConditionAddr, 1, Encoding.ASCII.GetBytes(p_value.ToString("X2")), false);
-            this._dataCodec.Command(_deviceNumber, 4, false, 0x02, 5, false); // 0x0205 => SaveConditionBits
+            _dataCodec.Write(_deviceNumber, DataCodec.CI2CBumbleBee, false, CConditionAddr, 1, Encoding.ASCII.GetBytes(p_value.ToString("X2")), false);
+            this._dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0x02, 5, false); // 0x0205 => SaveConditionBits
         }
         #endregion // methods for wiring
 
@@ -943,7 +943,7 @@ namespace ComEngine
         /// </summary>
         public void CMDModePos()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 0, 2, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0, 2, false);
         }
 
         /// <summary>
@@ -951,7 +951,7 @@ namespace ComEngine
         /// </summary>
         public void CMDModeNeg()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 1, 2, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 1, 2, false);
         }
 
         /// <summary>
@@ -959,7 +959,7 @@ namespace ComEngine
         /// </summary>
         public void CMDOffsetPosLarge()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 2, 3, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 2, 3, false);
         }
 
         /// <summary>
@@ -967,7 +967,7 @@ namespace ComEngine
         /// </summary>
         public void CMDOffsetPosSmall()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 1, 3, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 1, 3, false);
         }
 
         /// <summary>
@@ -975,7 +975,7 @@ namespace ComEngine
         /// </summary>
         public void CMDOffsetNegLarge()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 5, 3, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 5, 3, false);
         }
 
         /// <summary>
@@ -983,7 +983,7 @@ namespace ComEngine
         /// </summary>
         public void CMDOffsetNegSmall()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 6, 3, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 6, 3, false);
         }
 
         /// <summary>
@@ -993,7 +993,7 @@ namespace ComEngine
         {
             // Save user setup and factory reset pass true as the last argument, unlike the other
             // commands.
-            _dataCodec.Command(_deviceNumber, 4, false, 5, 5, true);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 5, 5, true);
         }
 
         /// <summary>
@@ -1001,7 +1001,7 @@ namespace ComEngine
         /// </summary>
         public void CMDClearOverloadCounter()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 12, 5, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 12, 5, false);
         }
 
         /// <summary>
@@ -1009,7 +1009,7 @@ namespace ComEngine
         /// </summary>
         public void CMDFactoryReset()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 14, 5, true);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 14, 5, true);
         }
 
         /// <summary>
@@ -1017,7 +1017,7 @@ namespace ComEngine
         /// </summary>
         public void CMDOneTimeTempCompensation()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 13, 5, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 13, 5, false);
         }
 
         /// <summary>
@@ -1025,7 +1025,7 @@ namespace ComEngine
         /// </summary>
         public void CMDBitwiseOn()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 1, 14, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 1, 14, false);
         }
 
         /// <summary>
@@ -1033,7 +1033,7 @@ namespace ComEngine
         /// </summary>
         public void CMDBitwiseOff()
         {
-            _dataCodec.Command(_deviceNumber, 4, false, 0, 14, false);
+            _dataCodec.Command(_deviceNumber, DataCodec.CI2CBumbleBee, false, 0, 14, false);
         }
 
         #endregion // Commands

@@ -128,8 +128,8 @@ namespace ComEngine
         /// </summary>
         public override void RD()
         {
-            Byte[] process = this._dataCodec.ReadFireFly(_deviceNumber, 4, false, 0, 1);
-            IsAck = (process[0] == '\u0006') ? true : false; // 0x6 => ACK
+            Byte[] process = this._dataCodec.ReadFireFly(_deviceNumber, DataCodec.CI2CFireFly, false, 0, 1);
+            IsAck = process[0] == DataCodec.CACK;
 
             if (!this.IsAck)
             {
@@ -180,7 +180,7 @@ namespace ComEngine
         {
             try
             {
-                byte[] process = this._dataCodec.Read(_deviceNumber, 4, false, CProbeStatusAddr, 1);
+                byte[] process = this._dataCodec.Read(_deviceNumber, DataCodec.CI2CFireFly, false, CProbeStatusAddr, 1);
                 byte prob = byte.Parse(Encoding.ASCII.GetString(new byte[] { process[8], process[9] }),System.Globalization.NumberStyles.HexNumber);
                 // The hex byte indexes the state table directly; a value beyond the table throws,
                 // and the catch returns null.
@@ -201,7 +201,7 @@ namespace ComEngine
         {
             try
             {
-                return this._dataCodec.ReadAsString(_deviceNumber, 4, false, CPowerPressAddr, 1);
+                return this._dataCodec.ReadAsString(_deviceNumber, DataCodec.CI2CFireFly, false, CPowerPressAddr, 1);
             }
             catch (Exception)
             {
@@ -216,7 +216,7 @@ namespace ComEngine
         {
             try
             {
-                this._dataCodec.Write(_deviceNumber, 4, false, CPowerPressAddr, 1, this._dataCodec.Encode("01"), false);
+                this._dataCodec.Write(_deviceNumber, DataCodec.CI2CFireFly, false, CPowerPressAddr, 1, this._dataCodec.Encode("01"), false);
             }
             catch (Exception)
             {
@@ -232,7 +232,7 @@ namespace ComEngine
 
             // Clears the error by writing a 4-byte zero as eight ASCII hex characters to the error
             // write address.
-            this._dataCodec.Write(_deviceNumber, 4, false, CErrorWriteAddr, 4, this._dataCodec.Encode(error.ToString("X8")), false);
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CFireFly, false, CErrorWriteAddr, 4, this._dataCodec.Encode(error.ToString("X8")), false);
             // The power status is read twice and the results are discarded.
             RDPowerStatus();
             RDPowerStatus();
@@ -253,7 +253,7 @@ namespace ComEngine
 
             try
             {
-                uint battery = Convert.ToUInt32(_dataCodec.ReadAsComTool(this._deviceNumber, 4, false, CBatteryLevelAddr, 4, false), 16);
+                uint battery = Convert.ToUInt32(_dataCodec.ReadAsComTool(this._deviceNumber, DataCodec.CI2CFireFly, false, CBatteryLevelAddr, 4, false), 16);
 
                 // The table is searched in order and the first entry whose upper limit is not
                 // below the reading is used, so the limits must be ascending; a reading above
@@ -282,10 +282,10 @@ namespace ComEngine
         {
             try
             {
-                uint error = Convert.ToUInt32(_dataCodec.ReadAsComTool(this._deviceNumber, 4, false, CErrorAddr, 4, false), 16);
+                uint error = Convert.ToUInt32(_dataCodec.ReadAsComTool(this._deviceNumber, DataCodec.CI2CFireFly, false, CErrorAddr, 4, false), 16);
                 // The error code indexes the table directly; an out-of-range code lands in the
                 // catch and yields entry 0.
-                return _fireFlyErrors.Errors[((int)error)];
+                return _fireFlyErrors.Errors[error];
             }
             catch (Exception)
             {
@@ -299,12 +299,12 @@ namespace ComEngine
         public void AutoZero()
         {
             byte pdata = 1;
-            this._dataCodec.Write(_deviceNumber, 4, false, CAutoZeroAddr, 1, this._dataCodec.Encode(pdata.ToString("X2")), false);
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CFireFly, false, CAutoZeroAddr, 1, this._dataCodec.Encode(pdata.ToString("X2")), false);
         }
 
         public void SimulateError()
         {
-            this._dataCodec.Read(_deviceNumber, 4, false, 187, 1);
+            this._dataCodec.Read(_deviceNumber, DataCodec.CI2CFireFly, false, 187, 1);
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace ComEngine
         /// <param name="value"></param>
         public void KeyLock(byte value)
         {
-            this._dataCodec.Write(_deviceNumber, 4, false, CKeyLockAddr, 1, this._dataCodec.Encode(value.ToString("X2")), false);
+            this._dataCodec.Write(_deviceNumber, DataCodec.CI2CFireFly, false, CKeyLockAddr, 1, this._dataCodec.Encode(value.ToString("X2")), false);
         }
         #endregion // Public methods
 

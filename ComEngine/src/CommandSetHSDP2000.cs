@@ -76,8 +76,8 @@ namespace ComEngine
         #region Public methods
         public override void RD()
         {
-            Byte[] process = this._dataCodec.Read(this._deviceNumber, 0x50, true, 0, 1);
-            IsAck = (process[0] == '\u0006') ? true : false; // 0x6 => ACK
+            Byte[] process = this._dataCodec.Read(this._deviceNumber, DataCodec.CI2CHSDP2000, true, 0, 1);
+            IsAck = process[0] == DataCodec.CACK;
 
             // Here a single NACK removes the device; there is no retry count as in the other
             // command sets.
@@ -95,7 +95,7 @@ namespace ComEngine
 
         public void WRGlobalOffset(Decimal p_value)
         {
-            decimal temp = 1.0M;
+            decimal scale = 1.0M;
             // For an unknown model the scale stays 1.0, so the offset is sent almost unscaled.
             switch (this.MetaData.Model)
             {
@@ -103,17 +103,17 @@ namespace ComEngine
                 case "HSDP2010":
                 case "HSDP4010":
                 case "HSDP2010L":
-                    temp = _cAdcScale2000; 
+                    scale = _cAdcScale2000; 
                     break;
                 case "HSDP2025":
                 case "HSDP2025L":
-                    temp = _cAdcScale2025;
+                    scale = _cAdcScale2025;
                     break;
                 case "HSDP2050":
-                    temp = _cAdcScale2050;
+                    scale = _cAdcScale2050;
                     break;
                 case "HSDP1500":
-                    temp = _cAdcScale1500;
+                    scale = _cAdcScale1500;
                     break;
                 default:
                     break;
@@ -121,9 +121,9 @@ namespace ComEngine
             // An offset of 1 on an HSDP2000 gives 2730.58 + 32768 = 35498 after truncation; a
             // result outside 0 to 65535 throws OverflowException when cast to UInt16, unless the
             // code runs in an unchecked context, where it wraps.
-            UInt16 dValue = (UInt16)((temp * p_value) + _cAdcOffset);
+            UInt16 dValue = (UInt16)((scale * p_value) + _cAdcOffset);
 
-            _dataCodec.Write(this.DeviceNumber, 0x52, true, CAdcCommand, 2, this.DataCodec.Encode(((UInt16)dValue).ToString("X4")), false);
+            _dataCodec.Write(this.DeviceNumber, DataCodec.CI2CHSDP2000Adc, true, CAdcCommand, 2, this.DataCodec.Encode(dValue.ToString("X4")), false);
         }
 
         #endregion // Public methods

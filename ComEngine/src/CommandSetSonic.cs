@@ -48,7 +48,7 @@ namespace ComEngine
             var l_data = _dataCodec.Read(_deviceNumber, DataCodec.CI2CSonic, true, 0, 1);
             // Only a first reply byte equal to 6 counts as an acknowledge; any other value marks
             // the probe as gone.
-            IsAck = 6 == l_data[0];
+            IsAck = DataCodec.CACK == l_data[0];
 
             if ((DeviceRemoved != null) && !IsAck)
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Text;
-using ComEngine;
 using System.Threading;
 using System.Diagnostics;
 using System.Globalization;
@@ -26,50 +25,50 @@ namespace ComEngine
         public const byte CMaxDevice    = 0x8;
         public const byte CPSDevice     = 0x0;
         public const byte CMaxModel     = 0x4;
-        public const byte CPeriod       = (byte)5;
+        public const byte CPeriod       = 5;
         public const int  CSleepMs      = 20;
 
         public const int  CVoltagePeriod = 20;
 
-        public const byte CI2CPS02  = (byte)0x4;
-        public const byte CI2CPS03  = (byte)0x4;
-        public const byte CI2CBumbleBee   = (byte)0x4;
-        public const byte CI2CSonic       = (byte)0x50;
-        public const byte CI2CHSDP2000    = (byte)0x50;
-        public const byte CI2CSonicAdc    = (byte)0x52;
-        public const byte CI2CHSDP2000Adc = (byte)0x52;
-        public const byte CI2CFireFly     = (byte)0x04;
+        public const byte CI2CPS02  = 0x4;
+        public const byte CI2CPS03  = 0x4;
+        public const byte CI2CBumbleBee   = 0x4;
+        public const byte CI2CSonic       = 0x50;
+        public const byte CI2CHSDP2000    = 0x50;
+        public const byte CI2CSonicAdc    = 0x52;
+        public const byte CI2CHSDP2000Adc = 0x52;
+        public const byte CI2CFireFly     = 0x04;
 
-        public const UInt16 CEepromAddr     = (UInt16)0;
-        public const UInt16 CEepromLen      = (UInt16)200;
-        public const UInt16 CEepromFireFlyLen = (UInt16)187;
+        public const UInt16 CEepromAddr     = 0;
+        public const UInt16 CEepromLen      = 200;
+        public const UInt16 CEepromFireFlyLen = 187;
 
-        public const UInt16 CDigitalSupply5VAddr    = (UInt16)270;
-        public const UInt16 CAnalogSupplyPos9V      = (UInt16)272;
-        public const UInt16 CAnalogSupplyNeg9V      = (UInt16)274;
-        public const UInt16 CSupplyLen              = (UInt16)2;
+        public const UInt16 CDigitalSupply5VAddr    = 270;
+        public const UInt16 CAnalogSupplyPos9V      = 272;
+        public const UInt16 CAnalogSupplyNeg9V      = 274;
+        public const UInt16 CSupplyLen              = 2;
 
-        public const UInt16 CSingleRegisterLen = (UInt16)1;
-        public const UInt16 CCommandRegisterLen = (UInt16)2;
+        public const UInt16 CSingleRegisterLen = 1;
+        public const UInt16 CCommandRegisterLen = 2;
 
-        public const UInt16 CCommandAddr    = (UInt16)281;
-        public const UInt16 CCommandValueAddr = (UInt16)280;
+        public const UInt16 CCommandAddr    = 281;
+        public const UInt16 CCommandValueAddr = 280;
 
-        public const UInt16 CFireFlyReadCommandAddr = (UInt16)0x0c01;
-        public const UInt16 CFireFlyWriteCommandAddr = (UInt16)0x0c00;
+        public const UInt16 CFireFlyReadCommandAddr = 0x0c01;
+        public const UInt16 CFireFlyWriteCommandAddr = 0x0c00;
 
-        public const UInt16 CFireFlyDataAddr = (UInt16)0x1000;
+        public const UInt16 CFireFlyDataAddr = 0x1000;
 
-        public const UInt16 CFireFlyMetadataAddr = (UInt16)4;
+        public const UInt16 CFireFlyMetadataAddr = 4;
 
 
         /// <summary>
         /// Replies carry payload as two ASCII hex characters per byte starting at this offset, so
         /// byte k of the payload sits at offsets 8 + 2k and 9 + 2k.
         /// </summary>
-        public const UInt16 CMessageOffset  = (UInt16)8;
-        public const UInt16 CDataOffset     = (UInt16)300;
-        public const UInt16 CDataBlockLen   = (UInt16)24;
+        public const UInt16 CMessageOffset  = 8;
+        public const UInt16 CDataOffset     = 300;
+        public const UInt16 CDataBlockLen   = 24;
 
         public const String CFireFlyUUID = "886-102-505";
 
@@ -171,37 +170,35 @@ namespace ComEngine
                 {
                     MetaData metaData = new MetaData();
                     metaData.Csv2Data(str);
-                    string model = "BumbleBee 2kV";
-                    // Decimal(1, 0, 0, false, 1) is 1 with scale 1, that is 0.1; scale 1 divides
-                    // the integer by 10, so 10 gives 1.0 and 20 gives 2.0.
-                    decimal maxMicroAmps = new Decimal(1, 0, 0, false, 1);
+                    string model = BumbleBeeVariantName.bumbleBee_2k;
+                    decimal maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_200;
 
                     switch (metaData.UUID)
                     {
-                        case "886-112-504":
-                        case "886-117-504":
-                            maxMicroAmps = new Decimal(1, 0, 0, false, 1);
-                            model = "BumbleBee 200V";
+                        case BumbleBeeVariantIds.bumbleBee_200_2:
+                        case BumbleBeeVariantIds.bumbleBee_200_7:
+                            maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_200;
+                            model = BumbleBeeVariantName.bumbleBee_200;
                             break;
-                        case "886-122-504":
-                        case "886-127-504":
-                            maxMicroAmps = new Decimal(2, 0, 0, false, 1);
-                            model = "BumbleBee 400V";
+                        case BumbleBeeVariantIds.bumbleBee_400_2:
+                        case BumbleBeeVariantIds.bumbleBee_400_7:
+                            maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_400;
+                            model = BumbleBeeVariantName.bumbleBee_400;
                             break;
-                        case "886-132-504":
-                        case "886-137-504":
-                            maxMicroAmps = new Decimal(5, 0, 0, false, 1);
-                            model = "BumbleBee 1kV";
+                        case BumbleBeeVariantIds.bumbleBee_1k_2:
+                        case BumbleBeeVariantIds.bumbleBee_1k_7:
+                            maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_1k;
+                            model = BumbleBeeVariantName.bumbleBee_1k;
                             break;
-                        case "886-102-504":
-                        case "886-106-501":
-                        case "886-107-504":
-                            maxMicroAmps = new Decimal(10, 0, 0, false, 1);
-                            model = "BumbleBee 2kV";
+                        case BumbleBeeVariantIds.bumbleBee_2k_2:
+                        case BumbleBeeVariantIds.bumbleBee_2k_6:
+                        case BumbleBeeVariantIds.bumbleBee_2k_7:
+                            maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_2k;
+                            model = BumbleBeeVariantName.bumbleBee_2k;
                             break;
-                        case "886-142-504":
-                            maxMicroAmps = new Decimal(20, 0, 0, false, 1);
-                            model = "Hornet 4kV";
+                        case BumbleBeeVariantIds.bumbleBee_4k_2:
+                            maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_4k;
+                            model = BumbleBeeVariantName.bumbleBee_4k;
                             break;
                         default:
                             break;
@@ -415,7 +412,7 @@ namespace ComEngine
         /// </summary>
         public String RDMappedMetaData(byte p_device, byte p_I2CAddr, bool p_byteWise)
         {
-            string version = ReadAsStringFireFly(p_device, p_I2CAddr, p_byteWise, 4, 3, false);
+            string version = ReadAsStringFireFly(p_device, p_I2CAddr, p_byteWise, CFireFlyMetadataAddr, 3, false);
             MetadataMap map = null;
 
             switch (version)
@@ -448,7 +445,7 @@ namespace ComEngine
         /// Builds the same read frame as Read but decodes exactly four payload byte pairs as raw
         /// text, whatever p_length is.
         /// </summary>
-        public String ReadAsComTool(byte p_device, byte p_I2CAddr, bool p_byteWise, UInt16 p_register, UInt16 p_length, bool isRepeatative = false)
+        public String ReadAsComTool(byte p_device, byte p_I2CAddr, bool p_byteWise, UInt16 p_register, UInt16 p_length, bool isRepetitive = false)
         {
             String str_cmd      = p_device.ToString("X");
             String str_i2cAddr  = p_I2CAddr.ToString("X2");
@@ -461,7 +458,7 @@ namespace ComEngine
             byte[] bytes2 = new byte[2] { 0, 0 };
             
             // When set, the same read is sent twice and the first reply is thrown away.
-            if (isRepeatative)  // HACK: Repeat Reading PH because initial read returns null
+            if (isRepetitive)  // HACK: Repeat Reading PH because initial read returns null
             {
                 _aComInterface.ReadMessageSynchronous(Encode("RD" + str_cmd + str_i2cAddr + str_byteMode + str_reg + str_length));
             }
@@ -533,7 +530,7 @@ namespace ComEngine
             String str_reg = p_register.ToString("X4");
             String str_length = p_length.ToString("X2");
 
-            _response = _aComInterface.ReadMessageSynchronous(Encode("WR" + str_cmd + str_i2cAddr + str_byteMode + CFireFlyReadCommandAddr.ToString("X4") + (2).ToString("X2") + str_reg));
+            _response = _aComInterface.ReadMessageSynchronous(Encode("WR" + str_cmd + str_i2cAddr + str_byteMode + CFireFlyReadCommandAddr.ToString("X4") + CCommandRegisterLen.ToString("X2") + str_reg));
             return _aComInterface.ReadMessageSynchronous(Encode("RD" + str_cmd + str_i2cAddr + str_byteMode + CFireFlyDataAddr.ToString("X4") + str_length));
         }
 
@@ -596,20 +593,18 @@ namespace ComEngine
                 {
                     bytes2[0] = bytes[(2 * i) + CMessageOffset];
                     bytes2[1] = bytes[(2 * i) + CMessageOffset + 1];
-                    String strtest = Decode(bytes2);
-
-                    str += strtest;
+                    str += Decode(bytes2);
                 }
-                byte[] bytestest = new byte[str.Length/2];
-                for (int i = 0; i < bytestest.Length; i++)
+                byte[] valueBytes = new byte[str.Length/2];
+                for (int i = 0; i < valueBytes.Length; i++)
                 {
-                    bytestest[i] = Byte.Parse(str.Substring(i * 2, 2), NumberStyles.HexNumber);
+                    valueBytes[i] = Byte.Parse(str.Substring(i * 2, 2), NumberStyles.HexNumber);
                 }
-                num = BitConverter.ToSingle((bytestest), 0);
+                num = BitConverter.ToSingle(valueBytes, 0);
                 num = num * 1000000000;
             }
             // A fixed English culture keeps the decimal point a period whatever the system locale.
-            return num.ToString((IFormatProvider)new System.Globalization.CultureInfo("en")) + " ns";
+            return num.ToString(new CultureInfo("en")) + " ns";
         }
 
         /// <summary>
@@ -624,17 +619,15 @@ namespace ComEngine
             {
                 bytes2[0] = data[(2 * i) + CMessageOffset];
                 bytes2[1] = data[(2 * i) + CMessageOffset + 1];
-                String strtest = Decode(bytes2);
-
-                str += strtest;
+                str += Decode(bytes2);
             }
-            byte[] bytestest = new byte[str.Length / 2];
+            byte[] valueBytes = new byte[str.Length / 2];
 
-            for (int i = 0; i < bytestest.Length; i++)
+            for (int i = 0; i < valueBytes.Length; i++)
             {
-                bytestest[i] = Byte.Parse(str.Substring(i * 2, 2), NumberStyles.HexNumber);
+                valueBytes[i] = Byte.Parse(str.Substring(i * 2, 2), NumberStyles.HexNumber);
             }
-            return BitConverter.ToUInt32(bytestest, 0);
+            return BitConverter.ToUInt32(valueBytes, 0);
         }
 
        // HACK: Replacing empty characters with space so the string containing metadata can be split/sorted proprely
@@ -716,7 +709,7 @@ namespace ComEngine
             String str_length = p_length.ToString("X2");
             String str_value = Decode(p_value);
 
-            _response = _aComInterface.ReadMessageSynchronous(Encode("WR" + str_cmd + str_i2cAddr + str_byteMode + CFireFlyWriteCommandAddr.ToString("X4") + (2).ToString("X2") + str_reg), false);
+            _response = _aComInterface.ReadMessageSynchronous(Encode("WR" + str_cmd + str_i2cAddr + str_byteMode + CFireFlyWriteCommandAddr.ToString("X4") + CCommandRegisterLen.ToString("X2") + str_reg), false);
 
             return _aComInterface.ReadMessageSynchronous(Encode("WR" + str_cmd + str_i2cAddr + str_byteMode + CFireFlyDataAddr.ToString("X4") + str_length + str_value), false);
         }
@@ -807,15 +800,15 @@ namespace ComEngine
         /// </summary>
         private void autoScan(int p_counter)
         {
-            int idx_Device = p_counter % 5;
-            int idx_Model = (p_counter / 5) % 4;
-            int idx_Max = (p_counter / 5 / 4) % 8;
+            int idx_Cycle = p_counter % CPeriod;
+            int idx_Model = (p_counter / CPeriod) % CMaxModel;
+            int idx_Device = (p_counter / CPeriod / CMaxModel) % CMaxDevice;
 
             bool byteWise = false;  // bit mode default
-            byte I2CAddress = (byte)4;
+            byte I2CAddress = CI2CBumbleBee;
             string model = "BumbleBee";
 
-            if (0 != idx_Device) // Probe only every 5th cycle
+            if (0 != idx_Cycle) // Probe only every 5th cycle
             {
                 return;
             }
@@ -840,7 +833,7 @@ namespace ComEngine
                 default:
                     break;
             }
-            autoScanSingleDevice(idx_Max, byteWise, I2CAddress, model);
+            autoScanSingleDevice(idx_Device, byteWise, I2CAddress, model);
         }
 
         /// <summary>
@@ -873,43 +866,43 @@ namespace ComEngine
             string uuid = metaData.UUID;
 
             bool recognized = false;
-            Decimal maxMicroAmps = new Decimal(10, 0, 0, false, 1);
+            Decimal maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_2k;
             string displayModel = String.Empty;
 
             switch (uuid)
             {
-                case "886-112-504":
-                case "886-117-504":
-                    maxMicroAmps = new Decimal(1, 0, 0, false, 1);
-                    displayModel = "BumbleBee 200V";
+                case BumbleBeeVariantIds.bumbleBee_200_2:
+                case BumbleBeeVariantIds.bumbleBee_200_7:
+                    maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_200;
+                    displayModel = BumbleBeeVariantName.bumbleBee_200;
                     recognized = true;
                     model = "BumbleBee";
                     break;
-                case "886-122-504":
-                case "886-127-504":
-                    maxMicroAmps = new Decimal(2, 0, 0, false, 1);
-                    displayModel = "BumbleBee 400V";
+                case BumbleBeeVariantIds.bumbleBee_400_2:
+                case BumbleBeeVariantIds.bumbleBee_400_7:
+                    maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_400;
+                    displayModel = BumbleBeeVariantName.bumbleBee_400;
                     recognized = true;
                     model = "BumbleBee";
                     break;
-                case "886-132-504":
-                case "886-137-504":
-                    maxMicroAmps = new Decimal(5, 0, 0, false, 1);
-                    displayModel = "BumbleBee 1kV";
+                case BumbleBeeVariantIds.bumbleBee_1k_2:
+                case BumbleBeeVariantIds.bumbleBee_1k_7:
+                    maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_1k;
+                    displayModel = BumbleBeeVariantName.bumbleBee_1k;
                     recognized = true;
                     model = "BumbleBee";
                     break;
-                case "886-102-504":
-                case "886-106-501":
-                case "886-107-504":
-                    maxMicroAmps = new Decimal(10, 0, 0, false, 1);
-                    displayModel = "BumbleBee 2kV";
+                case BumbleBeeVariantIds.bumbleBee_2k_2:
+                case BumbleBeeVariantIds.bumbleBee_2k_6:
+                case BumbleBeeVariantIds.bumbleBee_2k_7:
+                    maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_2k;
+                    displayModel = BumbleBeeVariantName.bumbleBee_2k;
                     recognized = true;
                     model = "BumbleBee";
                     break;
-                case "886-142-504":
-                    maxMicroAmps = new Decimal(20, 0, 0, false, 1);
-                    displayModel = "Hornet 4kV";
+                case BumbleBeeVariantIds.bumbleBee_4k_2:
+                    maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_4k;
+                    displayModel = BumbleBeeVariantName.bumbleBee_4k;
                     recognized = true;
                     model = "BumbleBee";
                     break;
@@ -947,8 +940,8 @@ namespace ComEngine
                 }
                 else
                 {
-                    maxMicroAmps = new Decimal(10, 0, 0, false, 1);
-                    displayModel = "BumbleBee 2kV";
+                    maxMicroAmps = BumbleBeeVariantMultiplier.bumbleBee_2k;
+                    displayModel = BumbleBeeVariantName.bumbleBee_2k;
                 }
             }
             if (!CheckRemoveCommandSet(p_device, serialNumber))

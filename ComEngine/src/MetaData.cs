@@ -174,7 +174,7 @@ namespace ComEngine
 			}
             else if (data.Length >= 10){
 				EEPROMLayoutRev = data[0];
-				SerialNumber = data[1].ToString().TrimEnd();
+				SerialNumber = data[1].TrimEnd();
 				Manufacturer = data[2];
 				Model = data[3];
 				Description = data[4];
