@@ -1,256 +1,306 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Design;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+
 
 namespace UserControls
 {
-    /// <summary>
-    /// Round lamp drawn in ColorOn or ColorOff. Every property setter repaints only when its value
-    /// actually changes.
-    /// </summary>
-    [ToolboxBitmap( typeof( UserControl ), "UserControls.LED.bmp" )]
-    public class LED : UserControl
-    {
+	/// <summary>
+	/// Round LED indicator with configurable colors, border and blinking.
+	/// </summary>
+	[ToolboxBitmap( typeof( System.Windows.Forms.UserControl ), "UserControls.LED.bmp" )]
+	public class LED : System.Windows.Forms.UserControl
+	{
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components;
 
-        private IContainer components;
+		#region Members
+		private bool		_on;
+		private bool		_blinkOdd;
+		private float		_borderWidth;
+		private Color		_colorOn, _colorOff, _borderColor;
+		private Timer _timer;
+		#endregion Members
 
-        /// <summary>
-        /// Dispose
-        /// </summary>
-        /// <param name="disposing">If disposing = true, the components are disposed</param>
-        protected override void Dispose( bool disposing )
-        {
-            if ( disposing && ( components != null ) )
+		#region Properties
+		/// <refdoc> 
+		/// The thickness of the LED border.
+		/// </refdoc>
+		[Category("LED Properties")]
+		[Description("The thickness of the border")]
+		[Browsable(true)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public float BorderWidth
+		{
+			// A negative width is stored as zero, which also turns off the border drawing in
+			// OnPaint.
+			get { return _borderWidth; }
+			set 
+			{
+				if( value < 0f ) 
+				{
+					value = 0;
+				}
+				// A repaint happens only on an actual change, so repeated assignments of the same
+				// width cost nothing.
+				if( _borderWidth != value )
+				{
+					_borderWidth = value;
+					Refresh();
+				}
+			}
+		}
+
+		/// <refdoc>
+		/// The color of LED border.
+		/// </refdoc>
+		[Category("LED Properties")]
+		[Description("Color of border")]
+		[Browsable(true)]
+		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
+		public Color BorderColor 
+		{
+			get { return _borderColor; }
+			set 
+			{ 
+				if( _borderColor != value )
+				{
+					_borderColor = value;
+					Refresh();
+				}
+			}
+		}
+
+		/// <refdoc>
+		/// The LED color wehn switched On.
+		/// </refdoc>
+		[Category("LED Properties")]
+		[Description("Color when LED switched on")]
+		[Browsable(true)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public Color ColorOn 
+		{
+			get { return _colorOn; }
+			set 
+			{ 
+				if( _colorOn != value )
+				{
+					_colorOn = value;
+					Refresh();
+				}
+			}
+		}
+
+		/// <refdoc> 
+		/// The LED color when switched off.
+		/// </refdoc>
+		[Category("LED Properties")]
+		[Description("Color when LED switched off")]
+		[Browsable(true)]
+		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
+		public Color ColorOff 
+		{
+			get { return _colorOff; }
+			set 
+			{ 
+				if( _colorOff != value )
+				{
+					_colorOff = value;
+					Refresh();
+				}
+			}
+		}
+
+		/// <refdoc> 
+		/// Gets or sets a value indicating if the LED is On.
+		/// </refdoc>
+		[Category("LED Properties")]
+		[Description("LED is switched On?")]
+		[Browsable(true)]
+		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
+		public bool On
+		{
+			get { return _on; }
+			set 
+			{
+				if( _on != value )
+				{
+					_on = value;
+					Refresh();
+				}
+			}
+		}
+
+		/// <refdoc> 
+		/// Gets or sets a value indicating if the LED should blink when it's on.
+		/// </refdoc>
+		[Category("LED Properties")]
+		[Description("Blink when on.")]
+		[Browsable(true)]
+		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
+		public bool Blink
+		{
+			get;
+			set;
+		}
+		#endregion Properties
+
+		/// <summary>
+		/// Custom constructor
+		/// </summary>
+		public LED()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+
+			// Initialize extended 2D LED Properties
+			BorderWidth = 0F;
+			BorderColor = Color.Black;
+			ColorOn = Color.LimeGreen;
+			ColorOff = Color.Gray;
+			On = false;
+
+			// _timer exists only after InitializeComponent and ticks every 500 ms for the
+			// control's whole lifetime, even when Blink is off.
+			_timer.Start();
+		}
+
+		/// <refdoc> 
+		/// Creates transparent background.
+		/// </refdoc>
+		protected override CreateParams CreateParams
+		{
+			get
+			{
+				var cp = base.CreateParams;
+				// Adds the WS_EX_TRANSPARENT extended style so whatever lies beneath is painted
+				// first. Together with the empty OnPaintBackground, only the ellipse covers it.
+				cp.ExStyle |= 0x20;
+				return cp;
+			}
+		}
+
+		/// <refdoc> 
+		/// Cancel flickering.
+		/// </refdoc>
+		protected override void OnPaintBackground(PaintEventArgs e)
+		{
+		}
+
+		/// <refdoc>
+		/// Paints LED control.
+		/// </refdoc>
+		/// <param name="e"></param>
+		protected override void OnPaint( PaintEventArgs e )
+		{
+			base.OnPaint( e );
+
+			float halfBorderWidth;
+			Brush ledLightBrush;
+			Pen penBorder;
+
+			if (this.Enabled)
+			{
+				penBorder = new Pen( BorderColor, BorderWidth );
+
+				// Blink takes precedence over a steady On. A lit LED alternates between ColorOn
+				// and ColorOff on each timer tick, while an off LED stays ColorOff.
+				if (Blink) // Must override On & Color properties.
+				{
+					if (On)
+					{
+						if (_blinkOdd) {ledLightBrush = new SolidBrush( ColorOn );}
+						else {ledLightBrush = new SolidBrush( ColorOff );}
+					}
+					else
+					{
+						ledLightBrush = new SolidBrush(ColorOff);
+					}
+				}
+				else
+				{
+					if (On) {ledLightBrush = new SolidBrush( ColorOn );}
+					else {ledLightBrush = new SolidBrush( ColorOff );}
+				}
+			}
+			else
+			{
+				// A disabled LED ignores On, Blink and the configured colours and uses system
+				// colours.
+				penBorder = new Pen( SystemColors.InactiveCaption, BorderWidth );
+				ledLightBrush = new SolidBrush( SystemColors.InactiveBorder );
+			}
+			
+			// Insets the border by half the pen width because the stroke is centred on the path.
+			// For a 15x15 control with BorderWidth 2, the border is drawn at (1,1) with size
+			// 12x12, staying inside the 14x14 fill.
+			halfBorderWidth = penBorder.Width / 2;
+			e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+			e.Graphics.FillEllipse( ledLightBrush, DisplayRectangle.X, DisplayRectangle.Y, DisplayRectangle.Width - 1, DisplayRectangle.Height - 1 );
+			// GDI+ draws a zero-width pen as a one-pixel line, so a zero width skips the border
+			// entirely.
+			if (BorderWidth > 0F)
             {
-                components.Dispose();
-            }
-            base.Dispose( disposing );
-        }
+				e.Graphics.DrawEllipse( penBorder, DisplayRectangle.X + halfBorderWidth, 
+					DisplayRectangle.Y + halfBorderWidth, DisplayRectangle.Width - 1 - 2 * halfBorderWidth, 
+					DisplayRectangle.Height - 1 - 2 * halfBorderWidth );
+			}
+			penBorder.Dispose();
+			ledLightBrush.Dispose();
+		}
 
-        #region Component Designer generated code
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // LED
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "LED";
-            this.Size = new System.Drawing.Size( 15, 15 );
-            this.ResumeLayout( false );
+		private void timer_Tick(object sender, EventArgs e)
+		{
+			// With Blink off, this flips at most once more, leaving _blinkOdd true, and then stops
+			// repainting. Re-enabling Blink therefore starts in the ColorOn phase.
+			if (Blink || !_blinkOdd) { _blinkOdd = !_blinkOdd; Refresh(); }
+		}
 
-        }
-        #endregion
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
 
+		#region Component Designer generated code
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this._timer = new System.Windows.Forms.Timer(this.components);
+			this.SuspendLayout();
+			// 
+			// _timer
+			// 
+			this._timer.Interval = 500;
+			this._timer.Tick += new System.EventHandler(this.timer_Tick);
+			// 
+			// LED
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Name = "LED";
+			this.Size = new System.Drawing.Size(15, 15);
+			this.ResumeLayout(false);
 
-        private bool _on;
-        private Color _colorOn;
-        private float _borderWidth;
-        private Color _borderColor;
-        private Color _colorOff;
-
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Category( "LED Properties" ), Browsable( true ), Description( "The thickness of the border" )]
-        public float BorderWidth
-        {
-            get
-            {
-                return _borderWidth;
-            }
-            set
-            {
-                // Negative widths are stored as 0, which means no border is drawn.
-                if ( value < 0 )
-                {
-                    value = 0;
-                }
-                if ( _borderWidth != value )
-                {
-                    _borderWidth = value;
-                    Refresh();
-                }
-            }
-        }
-
-        [Category( "LED Properties" ), Description( "Color of border" ), Browsable( true ), DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible )]
-        public Color BorderColor
-        {
-            get
-            {
-                return _borderColor;
-            }
-            set
-            {
-                if ( _borderColor != value )
-                {
-                    _borderColor = value;
-                    Refresh();
-                }
-            }
-        }
-
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Browsable( true ), Category( "LED Properties" ), Description( "Color when LED switched on" )]
-        public Color ColorOn
-        {
-            get
-            {
-                return _colorOn;
-            }
-            set
-            {
-                if ( _colorOn != value )
-                {
-                    _colorOn = value;
-                    Refresh();
-                }
-            }
-        }
-
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Category( "LED Properties" ), Description( "Color when LED switched off" ), Browsable( true )]
-        public Color ColorOff
-        {
-            get
-            {
-                return _colorOff;
-            }
-            set
-            {
-                if ( _colorOff != value )
-                {
-                    _colorOff = value;
-                    Refresh();
-                }
-            }
-        }
-
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Description( "LED is switched On?" ), Browsable( true ), Category( "LED Properties" )]
-        public bool On
-        {
-            get
-            {
-                return _on;
-            }
-            set
-            {
-                if ( _on != value )
-                {
-                    _on = value;
-                    this.Refresh();
-                }
-            }
-        }
-        public LED()
-        {
-            InitializeComponent();
-            // These go through the setters, so a value equal to the field's default, such as 0 or
-            // false, causes no repaint.
-            BorderWidth = 0;
-            BorderColor = Color.Black;
-            ColorOn = Color.LimeGreen;
-            ColorOff = Color.Gray;
-            On = false;
-        }
-
-        /// <summary>
-        /// Overrides the Control's CreateParams method.
-        /// </summary>
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                CreateParams cParams = base.CreateParams;
-                // Same extended style bit as TransparentButton. With the empty OnPaintBackground,
-                // the corners outside the circle are left unpainted.
-                cParams.ExStyle |= 0x00000020;
-                return cParams;
-            }
-        }
-
-
-        /// <summary>
-        /// Overrides the Control's OnPaintBackground method.
-        /// </summary>
-        /// <param name="e">PaintEventsArgs</param>
-        protected override void OnPaintBackground( PaintEventArgs e )
-        {
-            // Do not paint the background i.e do nothing.
-        }
-
-
-        /// <summary>
-        /// Overrides the Control's OnPaint method.
-        /// </summary>
-        /// <param name="e">PaintEventsArgs</param>
-        protected override void OnPaint( PaintEventArgs e )
-        {
-            base.OnPaint( e );
-
-
-            Brush b;
-            Pen p;
-            // A disabled lamp uses system colours and looks the same whether it is on or off.
-            if ( this.Enabled )
-            {
-                p = new Pen( BorderColor, BorderWidth );
-                if ( ( On ) )
-                {
-                    b = new SolidBrush( ColorOn );
-                }
-                else
-                {
-                    b = new SolidBrush( ColorOff );
-                }
-            }
-            else
-            {
-                p = new Pen( SystemColors.InactiveCaption, BorderWidth );
-                if ( ( On ) )
-                {
-                    b = new SolidBrush( SystemColors.InactiveBorder );
-                }
-                else
-                {
-                    b = new SolidBrush( SystemColors.InactiveBorder );
-                }
-            }
-
-            // A pen strokes centred on its path, so the border ellipse is inset by half the pen
-            // width to keep the whole stroke inside the control.
-            float myBorderOffset = p.Width / 2;
-
-            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-
-            // Subtracting one from Width and Height keeps the shape inside the last pixel row and
-            // column; a 15 by 15 lamp fills 0 to 14.
-            e.Graphics.FillEllipse( b,
-                DisplayRectangle.X,
-                DisplayRectangle.Y,
-                DisplayRectangle.Width - 1,
-                DisplayRectangle.Height - 1 );
-
-            // A zero-width GDI+ pen would still draw a one-pixel line, so width 0 skips the
-            // border. Example: BorderWidth 2 on a 15 by 15 lamp draws at (1,1) with size 12 by 12,
-            // and the stroke covers 0 to 14.
-            if ( BorderWidth > 0 )
-            {
-                e.Graphics.DrawEllipse( p,
-                    DisplayRectangle.X + myBorderOffset,
-                    DisplayRectangle.Y + myBorderOffset,
-                    DisplayRectangle.Width - 1 - ( 2 * myBorderOffset ),
-                    DisplayRectangle.Height - 1 - ( 2 * myBorderOffset ) );
-            }
-            p.Dispose();
-            b.Dispose();
-        }
-
-    }
+		}
+		#endregion
+	}
 }

@@ -1,513 +1,602 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Globalization;
+using System.Drawing;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace UserControls
 {
     /// <summary>
-    /// Text box that accepts only a plain decimal number in the culture's format, within
-    /// MinValue..MaxValue. The text is checked on every change, but the stored value is only
-    /// updated on Validating or on a committed Enter.
+    /// Numeric text box with range limits and color feedback.
     /// </summary>
-    [ToolboxBitmap( typeof( TextBox ), "UserControls.NumTextBox.bmp" )]
-    public class NumTextBox : System.Windows.Forms.TextBox
+    public class NumTextBox : TextBox
     {
+        #region Members
+
+        /// <summary>
+        /// The last non-null Value seen by raiseValueChanged. It is restored on Escape and when
+        /// focus leaves with unparsable text.
+        /// </summary>
+        private Decimal? _lastValidValue;
+        /// <summary>
+        /// Alternates on every tick while input is invalid, which makes WarningColor flash.
+        /// </summary>
+        private bool _oddError = false;
+        /// <summary>
+        /// The Value at the last ValueChanged. The event fires only when Value differs from it.
+        /// </summary>
+        private Decimal? _previousValue;
+        /// <summary>
+        /// Set when a value is committed. The next timer tick shows SentColor once and clears it.
+        /// </summary>
+        private bool _enterPressed;
+        private System.Windows.Forms.Timer _timer;
         private System.ComponentModel.IContainer components;
 
-        public event NumTextBoxMessageEventHandler NumTextBoxMessage;
-        public event InputValueChangedOnCommitEventHandler InputValueChangedOnCommit;
-        public event InputErrorEventHandler InputError;
+        /// <summary>
+        /// Fires, when the underlying value changes.
+        /// </summary>
+        public event EventHandler ValueChanged;
+
+        #endregion Members
+
+        #region Properties
 
         /// <summary>
-        /// Dispose
+        /// The input value, nullable decimal
         /// </summary>
-        /// <param name="disposing">If disposing = true, the components are disposed</param>
-        protected override void Dispose( bool disposing )
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Numeric value"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+        public Decimal? Value
         {
-            if ( disposing && ( components != null ) )
-            {
-                components.Dispose();
-            }
-            base.Dispose( disposing );
-        }
 
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-        }
-
-
-        /// <summary>
-        /// After construction this is set true only by a successful conversion or the DoubleValue
-        /// setter, and set false only by UnsetValue.
-        /// </summary>
-        [Browsable( false )]
-        public bool IsValidNumber { get; private set; }
-
-
-        private string _unsetMessage;
-
-        [Description( "The message which appears when NumTextBox is not set" ), Category( "Numeric TextBox Properties" ), Browsable( true ), DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ) ]
-        public string UnsetMessage
-        {
+            // Clamps even when the text holds an out-of-range number. With the defaults, the text
+            // "12000" reads as 10000. Unparsable text, including UnsetMessage, gives null.
             get
             {
-                return _unsetMessage;
-            }
-            set
-            {
-                _unsetMessage = value;
-                // Writing base.Text shows the message at once and fires OnTextChanged.
-                base.Text = value;
-            }
-        }
-
-        private System.Drawing.Color _unsetColor;
-        [Browsable( true ), Description( "The Unsetmessage Forecolor" ),
-        DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Category( "Numeric TextBox Properties" )]
-        public System.Drawing.Color UnsetColor
-        {
-            get
-            {
-                return _unsetColor;
-            }
-            set
-            {
-                _unsetColor = value;
-                base.ForeColor = value;
-            }
-        }
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Description( "Warning Backcolor" ), Browsable( true ), Category( "Numeric TextBox Properties" )]
-        public System.Drawing.Color WarningColor { get; set; }
-
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Description( "Edit Backcolor" ), Category( "Numeric TextBox Properties" ), Browsable( true )]
-        public System.Drawing.Color EditColor { get; set; }
-
-        [Description( "For save editing." ), Browsable( true ), DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Category( "Numeric TextBox Properties" )]
-        public bool EditSave { get; set; }
-
-
-        private CultureInfo _cultureInfo;
-        NumberFormatInfo _numberFormatInfo;
-        private String _decimalSeparator;
-        private String _negativeSign;
-        private String _positiveSign;
-        private Regex _regExp;
-        private String _regExOnlyPlusMinusDecimalSeparator;
-        private String _regexStr;
-
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Category( "Numeric TextBox Properties" ), Description( "Culture" ), Browsable( true )]
-        public CultureInfo CultureInfo
-        {
-            get
-            {
-                return _cultureInfo;
-            }
-            set
-            {
-                _cultureInfo = value;
-                // A null culture throws here. The pattern below puts the sign and separator
-                // strings inside character classes. Example for "+", "-" and ".":
-                // ^[+-]{0,1}([0-9]+[0-9]*[.]{0,1}[0-9]*)$ accepts "12", "-12." and "+3.5" but
-                // rejects ".5", "1e3" and "1,000".
-                _numberFormatInfo = _cultureInfo.NumberFormat;
-                _decimalSeparator = _numberFormatInfo.NumberDecimalSeparator;
-                _negativeSign = _numberFormatInfo.NegativeSign;
-                _positiveSign = _numberFormatInfo.PositiveSign;
-
-                _regexStr = @"^[" + _positiveSign + _negativeSign + @"]{0,1}([0-9]+[0-9]*[" + _decimalSeparator + @"]{0,1}[0-9]*)$";
-            }
-        }
-
-        private double _doubleValue;
-
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Hidden ), Browsable( false )]
-        public double DoubleValue
-        {
-            get
-            {
-                // Throws while no valid number is held, so callers check IsValidNumber first.
-                if ( IsValidNumber )
+                Decimal? valueToReturn = internalValue;
+                if (null != valueToReturn)
                 {
-                    return _doubleValue;
+                    return Math.Max(MinValue, Math.Min(MaxValue, (Decimal)valueToReturn));
                 }
-                else
-                {
-                    throw new Exception( "No Valid Number" );
-                }
+                return null;
             }
             set
             {
-                // Out-of-range values throw. An in-range value is silently dropped while the user
-                // is editing and EditSave is set, so typed text is not overwritten.
-                if ( value >= MinValue && value <= MaxValue )
+                // Assignments are dropped while the box has focus, so text being typed is not
+                // replaced.
+                if (!this.Focused)
                 {
-                    if ( !EditSave || !_editMode )
+                    if (internalValue != value)
                     {
-                        _doubleValue = value;
-                        // Writing base.Text fires checkNumber, which recolours the box but does
-                        // not touch the stored value. The format never uses an exponent, which
-                        // the pattern would reject.
-                        base.Text = value.ToString( "0.###############", CultureInfo );
-                        IsValidNumber = true;
+                        _enterPressed = true;
+                        this.internalValue = value;
+                        raiseValueChanged();
                     }
                 }
-                else
+            }
+        }
+
+        /// <summary>
+        /// The maximum allowed input value
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Maximum Value"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public decimal MaxValue { get; set; }
+
+        /// <summary>
+        /// The minimum allowed input value
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Minimum Value"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public decimal MinValue { get; set; }
+
+        /// <summary>
+        /// The Culture, e.g. German
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Culture"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public CultureInfo CultureInfo { get; set; }
+
+        /// <summary>
+        /// The BackColor while editing
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Edit Backcolor"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public Color EditColor { get; set; }
+
+        /// <summary>
+        /// The BackColor when not editing
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Color when not in edit mode"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public new Color BackColor { get; set; }
+
+        /// <summary>
+        /// The ForeColor of a valid number
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Text color of a valid number"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public new Color ForeColor { get; set; }
+
+        /// <summary>
+        /// The Forecolor of the unset message
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("The Unsetmessage Forecolor"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public Color UnsetColor { get; set; }
+
+        /// <summary>
+        /// The Backcolor of an invalid number
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Warning Backcolor"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public Color WarningColor { get; set; }
+
+        /// <summary>
+        /// The Backcolor for the time, when the value was sent
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Sent Backcolor"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public Color SentColor { get; set; }
+
+        /// <summary>
+        /// The message, which appears when the value is null
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("The message which appears when NumTextBox is not set"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public string UnsetMessage { get; set; }
+
+        /// <summary>
+        /// The increment we use, when we increment or decrement by mouse wheel or by up or down key
+        /// </summary>
+        [
+        Category("Numeric TextBox Properties"),
+        Description("Inc and dec by cursor up and down"),
+        Browsable(true),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
+        ]
+		public decimal Increment { get; set; }
+
+        /// <summary>
+        /// Makes the Textbox readonly
+        /// </summary>
+        public new bool ReadOnly
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+                if (value)
                 {
-                    throw new Exception( "Value " + value.ToString() + " is not between " + MinValue + " and " + MaxValue );
+                    throw new NotImplementedException();
                 }
             }
         }
 
-        [Browsable( false )]
-        public int IntValue
+        /// <summary>
+        /// Indicates, whether there ia a valid value or not
+        /// </summary>
+        public bool Unset
         {
             get
             {
-                // Truncates toward zero, so -2.7 gives -2. Unlike DoubleValue this does not check
-                // IsValidNumber, so it returns the last stored value, which is 0 before any.
-                return (int)_doubleValue;
+                // Compares the text itself. While focused this is normally false, since OnGotFocus
+                // clears the message.
+                return this.UnsetMessage == this.Text;
             }
         }
 
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Category( "Numeric TextBox Properties" ), Description( "Maximum Value" ), Browsable( true )]
-        public double MaxValue { get; set; }
+        #endregion Properties
 
-        [Description( "Minimum Value" ), DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Category( "Numeric TextBox Properties" ), Browsable( true )]
-        public double MinValue { get; set; }
+        #region Into
 
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Category( "Numeric TextBox Properties" ), Description( "Commit Text by pressing enter" ), Browsable( true )]
-        public bool CommitOnEnter { get; set; }
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Visible ), Browsable( true ), Category( "Numeric TextBox Properties" ), Description( "Jump to next Control after pressing Enter" )]
-        public bool TabOnEnter { get; set; }
-        private bool _commited;
+        private void _timer_Tick(object sender, EventArgs e)
+        {
+            this.setColors();
+        }
 
+        #endregion Into
+
+        #region Types
+
+        private bool inRange
+        {
+            get
+            {
+                // Uses the unclamped parsed text, so "12000" is out of range even though Value
+                // reports 10000.
+                return internalValue != null && MinValue <= internalValue && MaxValue >= internalValue;
+            }
+        }
+
+        /// <summary>
+        /// The text is the only storage. The getter accepts anything NumberStyles.Any allows in
+        /// CultureInfo. The setter clamps and formats the number, or writes UnsetMessage for null.
+        /// </summary>
+        private Decimal? internalValue
+        {
+            get
+            {
+                Decimal valueToReturn;
+                if (Decimal.TryParse(this.Text, NumberStyles.Any, CultureInfo, out valueToReturn))
+                {
+                    return valueToReturn;
+                }
+                return null;
+            }
+            set
+            {
+                if (value != null)
+                {
+                    this.Text = Math.Min(this.MaxValue, Math.Max(this.MinValue, (Decimal)value)).ToString(CultureInfo);
+                }
+                else
+                {
+                    this.Text = this.UnsetMessage;
+                }
+            }
+        }
+
+        private bool isIntermediateText
+        {
+            get
+            {
+                string decimalSeparator = CultureInfo.NumberFormat.NumberDecimalSeparator;
+                // Matches a lone sign, a sign followed by the decimal separator, or the separator
+                // alone. These are partial entries that do not parse yet but are not flagged as
+                // errors.
+                Regex intermediateRegex = new Regex("^([+-]|[+-][" + decimalSeparator + "]|[" + decimalSeparator + "])$");
+                return intermediateRegex.IsMatch(this.Text);
+            }
+        }
+        #endregion Types
+
+        #region Constructors
+
+        /// <summary>
+        /// Init
+        /// </summary>
         public NumTextBox()
         {
-            InitializeComponent();
-            // CultureInfo is assigned first so the sign, separator and pattern fields exist before
-            // UnsetMessage writes base.Text and fires checkNumber.
-            CultureInfo = CultureInfo.CurrentCulture;
-            UnsetColor = System.Drawing.Color.LightGray;
-            WarningColor = System.Drawing.Color.Red;
-            EditColor = System.Drawing.Color.Yellow;
-            UnsetMessage = "Not set";
-            IsValidNumber = false;
             MaxValue = 10000;
             MinValue = -10000;
-            EditSave = true;
+            CultureInfo = CultureInfo.CurrentCulture;
+            this.TextAlign = HorizontalAlignment.Right;
+            EditColor = Color.White;
+            WarningColor = Color.Red;
+            UnsetColor = Color.Gray;
+            BackColor = Color.Beige;
+            ForeColor = Color.Black;
+            SentColor = Color.LightBlue;
+            UnsetMessage = "Not set";
+            Increment = 1;
+
+            InitializeComponent();
+
+            // Colours are recomputed only on ticks, so any change shows up to 500 ms later.
+            _timer.Start();
         }
 
-        [Browsable( false ), DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Hidden )]
-        public override string Text
+        #endregion Constructors
+
+        #region Overrides
+
+        /// <summary>
+        /// On GotFocus
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnGotFocus(EventArgs e)
         {
-            get
-            {
-                return base.Text;
-            }
-            set
-            {
-                // Any assignment to Text, including the one in OnEnter, only empties the box and
-                // ignores the assigned value. Code here writes base.Text instead.
-                base.Text = String.Empty;
-            }
+            // Clears UnsetMessage or other unparsable text so typing starts empty. Selecting
+            // everything lets the first keystroke replace the number.
+            if (null == this.internalValue) { this.Text = ""; }
+            this.Select(0, this.Text.Length);
+            base.OnGotFocus(e);
         }
 
-        protected override void OnTextChanged( EventArgs e )
+        /// <summary>
+        /// On LostFocuse: It's actually like an enter key is pressed.
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnLostFocus(EventArgs e)
         {
-            checkNumber();
-            base.OnTextChanged( e );
-        }
-        protected override void OnKeyUp( KeyEventArgs e )
-        {
-            System.Console.WriteLine( this.Name + " -> OnKeyUp:" );
-            // Any key other than Enter clears the commit flag, so only a value confirmed with
-            // Enter raises InputValueChangedOnCommit.
-            if ( e.KeyCode == Keys.Return )
-            {
-                if ( CommitOnEnter )
-                {
-                    _commited = true;
-                    // With TabOnEnter the conversion is left to Validating, which runs when the
-                    // Tab moves focus on. Here it runs at once and leaves the box empty, not
-                    // showing UnsetMessage, if the input fails.
-                    if ( TabOnEnter == false )
-                    {
-                        text2Double( false );
-                    }
-                }
-                if ( TabOnEnter )
-                {
-                    ProcessDialogKey( Keys.Tab );
-                }
-            }
-            else
-            {
-                _commited = false;
-            }
-            base.OnKeyUp( e );
-        }
-        protected override void OnValidating( CancelEventArgs e )
-        {
-            System.Console.WriteLine( this.Name + " -> OnValidating:" );
-            // Converting on leave means an unusable entry falls back to the last valid value or to
+            // Non-empty unparsable text reverts to the last valid value. Otherwise Value is
+            // written back, so out-of-range text becomes the clamped number and empty text becomes
             // UnsetMessage.
-            text2Double();
-            base.OnValidating( e );
-        }
-
-        protected override void OnEnter( EventArgs e )
-        {
-            System.Console.WriteLine( this.Name + " -> OnEnter:" );
-            // Clears UnsetMessage or leftover invalid text so typing starts fresh, while a valid
-            // number stays for editing.
-            if ( IsValidNumber != true )
+            if (null == this.internalValue && "" != this.Text && null != _lastValidValue)
             {
-                Text = String.Empty;
-            }
-            base.OnEnter( e );
-        }
-
-        protected override void OnLostFocus( EventArgs e )
-        {
-            System.Console.WriteLine( this.Name + " -> OnLostFocus:" );
-            EditMode = false;
-            base.OnLostFocus( e );
-        }
-        protected override void OnGotFocus( EventArgs e )
-        {
-            System.Console.WriteLine( this.Name + " -> OnGotFocus:" );
-            base.OnGotFocus( e );
-            // Read-only boxes never get the edit colour.
-            if ( ReadOnly != true )
-            {
-                EditMode = true;
-            }
-        }
-        private void checkNumber()
-        {
-            // Colours are recomputed from scratch on every text change. This only reports through
-            // NumTextBoxMessage and never changes the stored value or IsValidNumber. An empty box
-            // raises no message.
-            if ( _editMode == true )
-            {
-                this.BackColor = EditColor;
+                this.internalValue = _lastValidValue;
             }
             else
             {
-                this.BackColor = Color.Empty;
+                this.internalValue = Value;
             }
-            this.ForeColor = Color.Empty;
-            if ( Text == UnsetMessage )
+            if (null == this.internalValue) { this.Text = UnsetMessage; }
+            base.OnLostFocus(e);
+            // Leaving the box commits like Enter but leaves _enterPressed clear, so no SentColor
+            // is shown.
+            raiseValueChanged();
+        }
+
+        /// <summary>
+        /// OnTextChanged
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+        }
+
+        /// <summary>
+        /// On KeyUp: Pressing escape, restores the last valid value
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            if (Keys.Escape == e.KeyCode)
             {
-                this.ForeColor = UnsetColor;
+                // Also resetting _previousValue means neither this nor the following focus loss
+                // raises ValueChanged for the restored value.
+                this.internalValue = _previousValue = _lastValidValue;
+                FindForm().SelectNextControl(this, true, true, true, true);
             }
-            else if ( Text != string.Empty )
+        }
+
+        /// <summary>
+        /// On KeyDown: PgUp, PgDn, Up, Down, Enter.
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            Decimal? v;
+            Decimal inc;
+            // Steps from the clamped Value, and the setter clamps again. For example, 9999.5 plus
+            // 1 gives 10000. Unparsable text becomes UnsetMessage. Handled stops the caret from
+            // moving, and the caret is then placed at the end.
+            if (Keys.Prior == e.KeyCode || Keys.Up == e.KeyCode)
             {
-                // A lone sign, a lone separator, or a sign followed by the separator (for example
-                // "-.") is an unfinished number, so it is accepted without a warning or a message.
-                _regExOnlyPlusMinusDecimalSeparator = "^([" + _positiveSign + _negativeSign + @"]|[" + _positiveSign + _negativeSign + "][" + _decimalSeparator + @"]|[" + _decimalSeparator + @"])$";
-                _regExp = new Regex( _regExOnlyPlusMinusDecimalSeparator );
-                if ( _regExp.IsMatch( this.Text ) == true )
+                e.Handled = true;
+                v = this.Value;
+                inc = this.Increment;
+                this.internalValue = v == null ? new Decimal?() : (Decimal)v + inc;
+                this.Select(this.Text.Length, 0);
+            }
+            if (Keys.Next == e.KeyCode || Keys.Down == e.KeyCode)
+            {
+                e.Handled = true;
+                v = this.Value;
+                inc = this.Increment;
+                this.internalValue = v == null ? new Decimal?() : (Decimal)v - inc;
+                this.Select(this.Text.Length, 0);
+            }
+            base.OnKeyDown(e);
+            if (Keys.Return == e.KeyCode)
+            {
+                // Commits only when Value differs from the last value reported, writing the
+                // clamped text back and marking it as sent.
+                if (_previousValue != this.Value)
                 {
-                    return;
+                    this.internalValue = this.Value;
+                    _enterPressed = true;
+                    this.raiseValueChanged();
                 }
-                _regExp = new Regex( _regexStr );
-                if ( _regExp.IsMatch( Text ) != true )
+            }
+        }
+
+        /// <summary>
+        /// OnKeyPress: In advance of OnKeyPress, the Textbox filters several characters like the
+        /// dot on the numpad, which does not work within all cultures.
+        /// Additionally, the backspace key does not work within all event levels in combination with the above-mentioned
+        /// filtering, which is solved within this method.
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            // Only digits and signs pass here; every other character is marked handled and
+            // dropped.
+            switch (e.KeyChar)
+            {
+                case '+':
+                case '-':
+                case '0':
+                case '1':
+                case '2':
+                case '3':
+                case '4':
+                case '5':
+                case '6':
+                case '7':
+                case '8':
+                case '9':
+                    break;
+                default:
+                    e.Handled = true;
+                    break;
+            }
+            // The first character of the culture's currency decimal separator and control
+            // characters below space, such as backspace, are let through.
+            if (e.KeyChar == CultureInfo.NumberFormat.CurrencyDecimalSeparator.ToCharArray()[0]
+                || ' ' > e.KeyChar) // Don't filter backspace
+            {
+                e.Handled = false;
+            }
+            base.OnKeyPress(e);
+        }
+
+        #endregion Overrides
+
+        #region Functions
+
+        /// <summary>
+        /// Writes base.BackColor and base.ForeColor, because this class's BackColor and ForeColor
+        /// are separate properties that only supply the colours. Setting them shows no effect until
+        /// the next tick.
+        /// </summary>
+        private void setColors()
+        {
+            bool isValid = true;
+            if (_enterPressed)
+            {
+                // SentColor lasts exactly one tick.
+                base.BackColor = SentColor;
+                _enterPressed = false;
+            }
+            else if (this.Focused)
+            {
+                if (this.internalValue != null)
                 {
-                    this.BackColor = WarningColor;
-                    if ( NumTextBoxMessage != null )
+                    // While focused, an out-of-range number, or non-empty text that is neither
+                    // parsable nor intermediate, takes the warning branch.
+                    if (!inRange)
                     {
-                        NumTextBoxMessage( this, new NumTextBoxMessageEventArgs( false, "Culture is: " + CultureInfo.EnglishName + "\r\n" + "Please use only\r\n" + _negativeSign + "\r\n" + _positiveSign + "\r\n" + _decimalSeparator ) );
+                        isValid = false;
                     }
+                }
+                else if (!isIntermediateText && "" != this.Text)
+                {
+                    isValid = false;
+                }
+                if (isValid)
+                {
+                    base.BackColor = EditColor;
                 }
                 else
                 {
-                    double resultValue = Convert.ToDouble( Text, CultureInfo );
-                    if ( ( MinValue <= resultValue ) && ( resultValue <= MaxValue ) ) // no warning
+                    if (_oddError)
                     {
-                        if ( NumTextBoxMessage != null )
-                        {
-                            NumTextBoxMessage( this, new NumTextBoxMessageEventArgs( true, "Culture is: " + CultureInfo.EnglishName ) );
-                        }
-                    }
-                    else//not in min max range
-                    {
-                        this.BackColor = WarningColor;
-                        if ( NumTextBoxMessage != null )
-                        {
-                            NumTextBoxMessage( this, new NumTextBoxMessageEventArgs( false, "The Value " + resultValue.ToString() + " is not between " + MinValue + " and " + MaxValue ) );
-                        }
-                    }
-                }
-            }
-        }
-        /// <summary>
-        /// Converts the text into the stored value and rewrites the box. IsValidNumber is only ever
-        /// set true here. An unmatched or out-of-range entry therefore restores the last valid
-        /// number if there is one; otherwise the box shows UnsetMessage, or stays empty when
-        /// p_showUnsetMessage is false.
-        /// </summary>
-        private void text2Double( Boolean p_showUnsetMessage = true )
-        {
-            _regExp = new Regex( _regexStr );
-            if ( _regExp.IsMatch( Text ) == true )
-            {
-                try
-                {
-                    double resultValue = Convert.ToDouble( Text, CultureInfo );
-                    if ( ( MinValue <= resultValue ) && ( resultValue <= MaxValue ) )
-                    {
-                        // The commit event fires only when the value actually changes, or the box
-                        // held no number before, and the change was confirmed with Enter.
-                        bool changed = !IsValidNumber || ( _doubleValue != resultValue );
-                        IsValidNumber = true;
-                        if ( changed )
-                        {
-                            _doubleValue = resultValue;
-                            if ( _commited )
-                            {
-                                if ( InputValueChangedOnCommit != null )
-                                {
-                                    InputValueChangedOnCommit( this, new InputValueChangedOnCommitEventArgs( _doubleValue ) );
-                                }
-                            }
-                        }
-                        // A true result with an empty message tells listeners that any earlier
-                        // warning is over.
-                        if ( NumTextBoxMessage != null )
-                        {
-                            NumTextBoxMessage( this, new NumTextBoxMessageEventArgs( true, "" ) );
-                        }
+                        base.BackColor = WarningColor;
                     }
                     else
                     {
-                        // An out-of-range value is reported through InputError, and the stored
-                        // value stays as it was.
-                        if ( InputError != null )
-                        {
-                            InputError( this, new InputErrorEventArgs( "The Value " + resultValue.ToString() + " is not between " + MinValue + " and " + MaxValue ) );
-                        }
+                        base.BackColor = EditColor;
                     }
+                    // Alternating WarningColor and EditColor every 500 ms gives a one-second flash
+                    // cycle.
+                    _oddError = !_oddError;
                 }
-                catch ( Exception e )
-                {
-                    // A parse failure after the pattern check is reported as a message, not
-                    // thrown.
-                    if ( NumTextBoxMessage != null )
-                    {
-                        NumTextBoxMessage( this, new NumTextBoxMessageEventArgs( false, e.Message ) );
-                    }
-                }
-            }
-            if ( IsValidNumber )
-            {
-                // Rewrites the text in canonical form, never with an exponent; for a "." culture,
-                // "+3." becomes "3" and "007.50" becomes "7.5". This fires checkNumber again.
-                base.Text = DoubleValue.ToString( "0.###############", CultureInfo );
+                base.ForeColor = ForeColor;
             }
             else
             {
-                if ( p_showUnsetMessage )
+                if (this.internalValue == null)
                 {
-                    base.Text = UnsetMessage;
+                    // Any unparsable text while unfocused, normally UnsetMessage, is shown in
+                    // UnsetColor.
+                    base.ForeColor = UnsetColor;
                 }
                 else
                 {
-                    base.Text = String.Empty;
+                    base.ForeColor = ForeColor;
                 }
+                base.BackColor = BackColor;
             }
-            // Keeps the caret after the rewritten text.
-            this.SelectionStart = base.Text.Length;
         }
-        public void UnsetValue()
+
+        #endregion Functions
+
+        #region Procedures
+
+        private void raiseValueChanged()
         {
-            // The stored value is kept, so IntValue still returns it.
-            base.Text = UnsetMessage;
-            IsValidNumber = false;
-        }
-
-        private Boolean _editMode;
-
-        [DesignerSerializationVisibilityAttribute(
-         DesignerSerializationVisibility.Hidden ), Browsable( false )]
-        public Boolean EditMode
-        {
-            get
+            // Compares clamped values, so editing "12000" to "13000" raises no event.
+            if (this._previousValue != Value)
             {
-                return _editMode;
-            }
-            set
-            {
-                // checkNumber reads this same field, so the edit colour survives later text
-                // changes until focus is lost.
-                _editMode = value;
-                if ( value == true )
+                this._previousValue = Value;
+                if (ValueChanged != null)
                 {
-                    this.BackColor = EditColor;
-                }
-                else
-                {
-                    this.BackColor = Color.Empty;
+                    ValueChanged(this, new EventArgs());
                 }
             }
+            // A null Value never overwrites the last valid value.
+            if (null != Value) { this._lastValidValue = Value; }
         }
-    }
+        #endregion Procedures
 
-    public class NumTextBoxMessageEventArgs : EventArgs
-    {
-        /// <summary>
-        /// A false p_isValidNumber marks a warning; Message may be empty.
+        #region Dispose
+        /// <summary> 
+        /// Clean up any resources being used.
         /// </summary>
-        public NumTextBoxMessageEventArgs( Boolean p_isValidNumber, string p_message = "" )
+        protected override void Dispose(bool disposing)
         {
-            IsValidNumber = p_isValidNumber;
-            Message = p_message;
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
         }
+        #endregion
 
-        public Boolean IsValidNumber { get; private set; }
-
-        public string Message { get; private set; }
-    }
-
-    public delegate void NumTextBoxMessageEventHandler( object sender, NumTextBoxMessageEventArgs e );
-
-    public class InputValueChangedOnCommitEventArgs : EventArgs
-    {
-        public InputValueChangedOnCommitEventArgs( double p_newDoubleValue )
+        #region Component Designer generated code
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
         {
-            DoubleValue = p_newDoubleValue;
+            this.components = new System.ComponentModel.Container();
+            this._timer = new System.Windows.Forms.Timer(this.components);
+            this.SuspendLayout();
+            // 
+            // _timer
+            // 
+            this._timer.Interval = 500;
+            this._timer.Tick += new System.EventHandler(this._timer_Tick);
+            this.ResumeLayout(false);
+
         }
-
-        public double DoubleValue { get; set; }
+        #endregion
     }
-
-    public delegate void InputValueChangedOnCommitEventHandler( object sender, InputValueChangedOnCommitEventArgs e );
-
-    public class InputErrorEventArgs : EventArgs
-    {
-        public InputErrorEventArgs( string p_message )
-        {
-            Message = p_message;
-        }
-
-        public string Message { get; private set; }
-    }
-
-    public delegate void InputErrorEventHandler( object sender, InputErrorEventArgs e );
 }
