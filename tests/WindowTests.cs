@@ -168,18 +168,18 @@ namespace Tests
             {
                 Form fly = session.ToggleProbe(ps, 4);
                 Gui.WaitUntil(() => text(fly, "lblProbStatus") == "Stable", "the probe status");
-                Assert.Equal("3.65 V", text(fly, "label1"));
-                Assert.Equal("Power Out of Range!", text(fly, "label2"));
-                Assert.Equal("2.5 ns", text(fly, "label3"));
+                Assert.Equal("3.65 V", text(fly, "lblBatteryVoltage"));
+                Assert.Equal("Power Out of Range!", text(fly, "lblError"));
+                Assert.Equal("2.5 ns", text(fly, "lblPropagationDelay"));
                 Assert.Equal(Color.LimeGreen, _engine.Ui(() => Gui.Find<LED>(fly, "ledBattery0").ColorOn));
                 Assert.Equal(Color.White, _engine.Ui(() => Gui.Find<LED>(fly, "ledBattery1").ColorOn));
                 Assert.True(_engine.Ui(() => Gui.Find<Button>(fly, "btnResetCom").Enabled));
 
                 _engine.Ui(() => Gui.Find<Button>(fly, "btnResetCom").PerformClick());
-                Gui.WaitUntil(() => text(fly, "label2") == "OK", "the error to clear");
+                Gui.WaitUntil(() => text(fly, "lblError") == "OK", "the error to clear");
                 Assert.False(_engine.Ui(() => Gui.Find<Button>(fly, "btnResetCom").Enabled));
 
-                click(fly, "trBtnModeNeg");
+                click(fly, "trBtnAutoZero");
                 Assert.Equal("01", hex(session, 4, 4, 2576, 1));
 
                 Session.CommandSet<CommandSetFireFly>(fly).PowerPress();
@@ -188,12 +188,12 @@ namespace Tests
                 var keyLock = _engine.Ui(() => Gui.Find<CheckBox>(fly, "chBxKeyboardLock"));
                 _engine.Ui(() => keyLock.Checked = true);
                 Assert.Equal("01", hex(session, 4, 4, 2605, 1));
-                Assert.False(_engine.Ui(() => Gui.Find<Control>(fly, "trBtnModeNeg").Enabled || Gui.Find<Control>(fly, "transparentButton1").Enabled));
+                Assert.False(_engine.Ui(() => Gui.Find<Control>(fly, "trBtnAutoZero").Enabled || Gui.Find<Control>(fly, "trBtnPower").Enabled));
                 _engine.Ui(() => keyLock.Checked = false);
                 Assert.Equal("00", hex(session, 4, 4, 2605, 1));
-                Assert.True(_engine.Ui(() => Gui.Find<Control>(fly, "trBtnModeNeg").Enabled));
+                Assert.True(_engine.Ui(() => Gui.Find<Control>(fly, "trBtnAutoZero").Enabled));
 
-                Assert.Equal(new[] { "FireFly", "2.5 ns" }, dialogTexts(fly, "txBxModel", "txBxMainboardFirmware"));
+                Assert.Equal(new[] { "FireFly", "2.5 ns" }, dialogTexts(fly, "txBxModel", "txBxPropagationDelay"));
             }
         }
 

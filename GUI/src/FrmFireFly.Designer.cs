@@ -34,26 +34,26 @@ namespace GUI
             this.btnResetCom = new System.Windows.Forms.Button();
             this.btnMetadata = new System.Windows.Forms.Button();
             this.chBxKeyboardLock = new System.Windows.Forms.CheckBox();
-            this.pcBxBumbleBee = new System.Windows.Forms.PictureBox();
+            this.pcBxFireFly = new System.Windows.Forms.PictureBox();
             this.grpBxBatteryVoltage = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.label2 = new System.Windows.Forms.Label();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblBatteryVoltage = new System.Windows.Forms.Label();
+            this.grpBxCommunicationStatus = new System.Windows.Forms.GroupBox();
+            this.lblError = new System.Windows.Forms.Label();
+            this.grpBxPropagationDelay = new System.Windows.Forms.GroupBox();
+            this.lblPropagationDelay = new System.Windows.Forms.Label();
             this.toolTipProbeState = new System.Windows.Forms.ToolTip(this.components);
             this.ledBattery3 = new UserControls.LED();
             this.ledBattery2 = new UserControls.LED();
             this.ledBattery1 = new UserControls.LED();
             this.ledBattery0 = new UserControls.LED();
-            this.transparentButton1 = new UserControls.TransparentButton();
-            this.trBtnModeNeg = new UserControls.TransparentButton();
+            this.trBtnPower = new UserControls.TransparentButton();
+            this.trBtnAutoZero = new UserControls.TransparentButton();
             this.ledProbStatus = new UserControls.LED();
             this.grBxProbStatus.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pcBxBumbleBee)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcBxFireFly)).BeginInit();
             this.grpBxBatteryVoltage.SuspendLayout();
-            this.groupBox1.SuspendLayout();
-            this.groupBox2.SuspendLayout();
+            this.grpBxCommunicationStatus.SuspendLayout();
+            this.grpBxPropagationDelay.SuspendLayout();
             this.SuspendLayout();
             // 
             // grBxProbStatus
@@ -112,24 +112,24 @@ namespace GUI
             this.chBxKeyboardLock.UseVisualStyleBackColor = true;
             this.chBxKeyboardLock.CheckedChanged += new System.EventHandler(this.chBxKeyboardLock_CheckedChanged);
             // 
-            // pcBxBumbleBee
+            // pcBxFireFly
             // 
-            this.pcBxBumbleBee.BackColor = System.Drawing.Color.LimeGreen;
-            this.pcBxBumbleBee.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pcBxBumbleBee.Image = global::GUI.Properties.Resources.pcBxFireFly;
-            this.pcBxBumbleBee.Location = new System.Drawing.Point(0, 0);
-            this.pcBxBumbleBee.Margin = new System.Windows.Forms.Padding(2);
-            this.pcBxBumbleBee.MaximumSize = new System.Drawing.Size(184, 390);
-            this.pcBxBumbleBee.MinimumSize = new System.Drawing.Size(184, 390);
-            this.pcBxBumbleBee.Name = "pcBxBumbleBee";
-            this.pcBxBumbleBee.Size = new System.Drawing.Size(184, 390);
-            this.pcBxBumbleBee.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pcBxBumbleBee.TabIndex = 0;
-            this.pcBxBumbleBee.TabStop = false;
+            this.pcBxFireFly.BackColor = System.Drawing.Color.LimeGreen;
+            this.pcBxFireFly.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pcBxFireFly.Image = global::GUI.Properties.Resources.pcBxFireFly;
+            this.pcBxFireFly.Location = new System.Drawing.Point(0, 0);
+            this.pcBxFireFly.Margin = new System.Windows.Forms.Padding(2);
+            this.pcBxFireFly.MaximumSize = new System.Drawing.Size(184, 390);
+            this.pcBxFireFly.MinimumSize = new System.Drawing.Size(184, 390);
+            this.pcBxFireFly.Name = "pcBxFireFly";
+            this.pcBxFireFly.Size = new System.Drawing.Size(184, 390);
+            this.pcBxFireFly.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcBxFireFly.TabIndex = 0;
+            this.pcBxFireFly.TabStop = false;
             // 
             // grpBxBatteryVoltage
             // 
-            this.grpBxBatteryVoltage.Controls.Add(this.label1);
+            this.grpBxBatteryVoltage.Controls.Add(this.lblBatteryVoltage);
             this.grpBxBatteryVoltage.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.grpBxBatteryVoltage.Location = new System.Drawing.Point(195, 72);
             this.grpBxBatteryVoltage.Name = "grpBxBatteryVoltage";
@@ -139,64 +139,64 @@ namespace GUI
             this.grpBxBatteryVoltage.TabStop = false;
             this.grpBxBatteryVoltage.Text = "Battery Voltage";
             // 
-            // label1
+            // lblBatteryVoltage
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.label1.Location = new System.Drawing.Point(6, 20);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(30, 15);
-            this.label1.TabIndex = 104;
-            this.label1.Text = "OFF";
+            this.lblBatteryVoltage.AutoSize = true;
+            this.lblBatteryVoltage.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.lblBatteryVoltage.Location = new System.Drawing.Point(6, 20);
+            this.lblBatteryVoltage.Name = "lblBatteryVoltage";
+            this.lblBatteryVoltage.Size = new System.Drawing.Size(30, 15);
+            this.lblBatteryVoltage.TabIndex = 104;
+            this.lblBatteryVoltage.Text = "OFF";
             // 
-            // groupBox1
+            // grpBxCommunicationStatus
             // 
-            this.groupBox1.Controls.Add(this.label2);
-            this.groupBox1.Controls.Add(this.btnResetCom);
-            this.groupBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.groupBox1.Location = new System.Drawing.Point(195, 128);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.groupBox1.Size = new System.Drawing.Size(136, 122);
-            this.groupBox1.TabIndex = 106;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Communication Status";
-            this.groupBox1.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.grpBxCommunicationStatus.Controls.Add(this.lblError);
+            this.grpBxCommunicationStatus.Controls.Add(this.btnResetCom);
+            this.grpBxCommunicationStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.grpBxCommunicationStatus.Location = new System.Drawing.Point(195, 128);
+            this.grpBxCommunicationStatus.Name = "grpBxCommunicationStatus";
+            this.grpBxCommunicationStatus.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.grpBxCommunicationStatus.Size = new System.Drawing.Size(136, 122);
+            this.grpBxCommunicationStatus.TabIndex = 106;
+            this.grpBxCommunicationStatus.TabStop = false;
+            this.grpBxCommunicationStatus.Text = "Communication Status";
+            this.grpBxCommunicationStatus.Enter += new System.EventHandler(this.grpBxCommunicationStatus_Enter);
             // 
-            // label2
+            // lblError
             // 
-            this.label2.AutoEllipsis = true;
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.label2.Location = new System.Drawing.Point(6, 37);
-            this.label2.MaximumSize = new System.Drawing.Size(120, 50);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(30, 15);
-            this.label2.TabIndex = 104;
-            this.label2.Text = "OFF";
+            this.lblError.AutoEllipsis = true;
+            this.lblError.AutoSize = true;
+            this.lblError.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.lblError.Location = new System.Drawing.Point(6, 37);
+            this.lblError.MaximumSize = new System.Drawing.Size(120, 50);
+            this.lblError.Name = "lblError";
+            this.lblError.Size = new System.Drawing.Size(30, 15);
+            this.lblError.TabIndex = 104;
+            this.lblError.Text = "OFF";
             // 
-            // groupBox2
+            // grpBxPropagationDelay
             // 
-            this.groupBox2.Controls.Add(this.label3);
-            this.groupBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.groupBox2.Location = new System.Drawing.Point(195, 256);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.groupBox2.Size = new System.Drawing.Size(136, 43);
-            this.groupBox2.TabIndex = 114;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text = "Propagation Delay";
+            this.grpBxPropagationDelay.Controls.Add(this.lblPropagationDelay);
+            this.grpBxPropagationDelay.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.grpBxPropagationDelay.Location = new System.Drawing.Point(195, 256);
+            this.grpBxPropagationDelay.Name = "grpBxPropagationDelay";
+            this.grpBxPropagationDelay.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.grpBxPropagationDelay.Size = new System.Drawing.Size(136, 43);
+            this.grpBxPropagationDelay.TabIndex = 114;
+            this.grpBxPropagationDelay.TabStop = false;
+            this.grpBxPropagationDelay.Text = "Propagation Delay";
             // 
-            // label3
+            // lblPropagationDelay
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.label3.Location = new System.Drawing.Point(6, 20);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(30, 15);
-            this.label3.TabIndex = 104;
-            this.label3.Text = "OFF";
-            this.label3.Click += new System.EventHandler(this.label3_Click);
+            this.lblPropagationDelay.AutoSize = true;
+            this.lblPropagationDelay.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.lblPropagationDelay.Location = new System.Drawing.Point(6, 20);
+            this.lblPropagationDelay.Name = "lblPropagationDelay";
+            this.lblPropagationDelay.Size = new System.Drawing.Size(30, 15);
+            this.lblPropagationDelay.TabIndex = 104;
+            this.lblPropagationDelay.Text = "OFF";
+            this.lblPropagationDelay.Click += new System.EventHandler(this.lblPropagationDelay_Click);
             // 
             // toolTipProbeState
             // 
@@ -282,29 +282,29 @@ namespace GUI
             this.ledBattery0.TabIndex = 3;
             this.ledBattery0.TabStop = false;
             // 
-            // transparentButton1
+            // trBtnPower
             // 
-            this.transparentButton1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.transparentButton1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.transparentButton1.Location = new System.Drawing.Point(58, 299);
-            this.transparentButton1.Margin = new System.Windows.Forms.Padding(4);
-            this.transparentButton1.Name = "transparentButton1";
-            this.transparentButton1.Size = new System.Drawing.Size(65, 38);
-            this.transparentButton1.TabIndex = 109;
-            this.transparentButton1.TabStop = false;
-            this.transparentButton1.Click += new System.EventHandler(this.transparentButton1_Click);
+            this.trBtnPower.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.trBtnPower.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.trBtnPower.Location = new System.Drawing.Point(58, 299);
+            this.trBtnPower.Margin = new System.Windows.Forms.Padding(4);
+            this.trBtnPower.Name = "trBtnPower";
+            this.trBtnPower.Size = new System.Drawing.Size(65, 38);
+            this.trBtnPower.TabIndex = 109;
+            this.trBtnPower.TabStop = false;
+            this.trBtnPower.Click += new System.EventHandler(this.trBtnPower_Click);
             // 
-            // trBtnModeNeg
+            // trBtnAutoZero
             // 
-            this.trBtnModeNeg.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.trBtnModeNeg.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.trBtnModeNeg.Location = new System.Drawing.Point(58, 128);
-            this.trBtnModeNeg.Margin = new System.Windows.Forms.Padding(4);
-            this.trBtnModeNeg.Name = "trBtnModeNeg";
-            this.trBtnModeNeg.Size = new System.Drawing.Size(65, 43);
-            this.trBtnModeNeg.TabIndex = 92;
-            this.trBtnModeNeg.TabStop = false;
-            this.trBtnModeNeg.Click += new System.EventHandler(this.trBtnModeNeg_Click);
+            this.trBtnAutoZero.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.trBtnAutoZero.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.trBtnAutoZero.Location = new System.Drawing.Point(58, 128);
+            this.trBtnAutoZero.Margin = new System.Windows.Forms.Padding(4);
+            this.trBtnAutoZero.Name = "trBtnAutoZero";
+            this.trBtnAutoZero.Size = new System.Drawing.Size(65, 43);
+            this.trBtnAutoZero.TabIndex = 92;
+            this.trBtnAutoZero.TabStop = false;
+            this.trBtnAutoZero.Click += new System.EventHandler(this.trBtnAutoZero_Click);
             // 
             // ledProbStatus
             // 
@@ -334,16 +334,16 @@ namespace GUI
             this.Controls.Add(this.ledBattery2);
             this.Controls.Add(this.ledBattery1);
             this.Controls.Add(this.ledBattery0);
-            this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.grpBxPropagationDelay);
+            this.Controls.Add(this.grpBxCommunicationStatus);
             this.Controls.Add(this.grpBxBatteryVoltage);
-            this.Controls.Add(this.transparentButton1);
+            this.Controls.Add(this.trBtnPower);
             this.Controls.Add(this.chBxKeyboardLock);
             this.Controls.Add(this.btnMetadata);
-            this.Controls.Add(this.trBtnModeNeg);
+            this.Controls.Add(this.trBtnAutoZero);
             this.Controls.Add(this.ledProbStatus);
             this.Controls.Add(this.grBxProbStatus);
-            this.Controls.Add(this.pcBxBumbleBee);
+            this.Controls.Add(this.pcBxFireFly);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Location = new System.Drawing.Point(100, 100);
@@ -359,13 +359,13 @@ namespace GUI
             this.Shown += new System.EventHandler(this.FrmFireFly_Shown);
             this.grBxProbStatus.ResumeLayout(false);
             this.grBxProbStatus.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pcBxBumbleBee)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcBxFireFly)).EndInit();
             this.grpBxBatteryVoltage.ResumeLayout(false);
             this.grpBxBatteryVoltage.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox2.PerformLayout();
+            this.grpBxCommunicationStatus.ResumeLayout(false);
+            this.grpBxCommunicationStatus.PerformLayout();
+            this.grpBxPropagationDelay.ResumeLayout(false);
+            this.grpBxPropagationDelay.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -373,21 +373,21 @@ namespace GUI
 
         #endregion
 
-        private System.Windows.Forms.PictureBox pcBxBumbleBee;
+        private System.Windows.Forms.PictureBox pcBxFireFly;
         private System.Windows.Forms.GroupBox grBxProbStatus;
         private UserControls.LED ledProbStatus;
-        private UserControls.TransparentButton trBtnModeNeg;
+        private UserControls.TransparentButton trBtnAutoZero;
         private System.Windows.Forms.Button btnResetCom;
         private System.Windows.Forms.Button btnMetadata;
         private System.Windows.Forms.CheckBox chBxKeyboardLock;
-        private UserControls.TransparentButton transparentButton1;
+        private UserControls.TransparentButton trBtnPower;
         private System.Windows.Forms.Label lblProbStatus;
         private System.Windows.Forms.GroupBox grpBxBatteryVoltage;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.GroupBox grpBxCommunicationStatus;
+        private System.Windows.Forms.GroupBox grpBxPropagationDelay;
+        private System.Windows.Forms.Label lblPropagationDelay;
+        private System.Windows.Forms.Label lblBatteryVoltage;
+        private System.Windows.Forms.Label lblError;
         private System.Windows.Forms.ToolTip toolTipProbeState;
         private UserControls.LED ledBattery0;
         private UserControls.LED ledBattery1;

@@ -65,7 +65,7 @@ namespace GUI
             _commandSet.DataReceived += _commandSet_DataReceived;
             //
             toolTipProbeState.SetToolTip(lblProbStatus, "Probe Status");
-            toolTipProbeState.SetToolTip(transparentButton1, "Switch PH ON/OFF");
+            toolTipProbeState.SetToolTip(trBtnPower, "Switch PH ON/OFF");
         }
 
         /** \brief Form close event handler. De-registers from the data receive event.
@@ -140,14 +140,11 @@ namespace GUI
             {
                 Show();
                 Focus();
-                MetaData md = new ComEngine.MetaData();
-
                 // The title and propagation delay are read each time the form is shown. Data
                 // updates never change them.
                 Text = GetFormTitle();
                 _frmMetadata.Text = GetFormTitle();
-                //
-                label3.Text = _commandSet.MetaData.PropagationDelay.ToString();
+                lblPropagationDelay.Text = _commandSet.MetaData.PropagationDelay.ToString();
             }
         }
         /** \brief Windows event handler for new sample values. 
@@ -176,7 +173,7 @@ namespace GUI
 
                 // Update the Probe state image 
                 FireFlyProbState prbState = getData().ProbeStatus;
-                pcBxBumbleBee.BackColor = prbState.OnColor;
+                pcBxFireFly.BackColor = prbState.OnColor;
 
                 ledProbStatus.ColorOff = prbState.OffColor;
                 ledProbStatus.ColorOn = prbState.OnColor;
@@ -189,7 +186,7 @@ namespace GUI
 
                 // Update the Communication status and tooltip
                 FireFlyError err = getData().ErrorState;
-                label2.Text = err.Error;
+                lblError.Text = err.Error;
                 // The text match is exact and case-sensitive. Either that status or a nonzero
                 // error code enables Reset.
                 if ((prbState.Status=="Error") || (err.Code != 0))
@@ -204,7 +201,7 @@ namespace GUI
                 // Update the Battery indicators
                 FireFlyBatteryState bat = getData().BatteryState;
                 //
-                label1.Text = bat.Voltage;
+                lblBatteryVoltage.Text = bat.Voltage;
 
                 // LED0 is the bottom indicator and LED3 the top one.
                 ledBattery0.ColorOff = bat.LED0.ColorOff;
@@ -278,12 +275,9 @@ namespace GUI
 
         private void btnMetadata_Click(object sender, EventArgs e)
         {
-            CommandSetFireFly cmdSet = this._commandSet;
-            DataCodec cmdSetDC = cmdSet.DataCodec;
-
             // The metadata is read from the sensor before the modal dialog opens, so the dialog
             // shows the values just read.
-            cmdSet.MetaData.Csv2Data(cmdSetDC.RDMetaData(cmdSet.DeviceNumber, DataCodec.CI2CFireFly, false, false), false);
+            _commandSet.MetaData.Csv2Data(_commandSet.DataCodec.RDMetaData(_commandSet.DeviceNumber, DataCodec.CI2CFireFly, false, false), false);
 
             this._frmMetadata.ShowDialog();
         }
@@ -296,13 +290,13 @@ namespace GUI
         /// <summary>
         /// This only sends the power-status query and changes nothing on the form.
         /// </summary>
-        private void transparentButton1_Click(object sender, EventArgs e)
+        private void trBtnPower_Click(object sender, EventArgs e)
         {
             // Get Power Status i.e. (on/off) 
             _commandSet.RDPowerStatus();
         }
 
-        private void trBtnModeNeg_Click(object sender, EventArgs e)
+        private void trBtnAutoZero_Click(object sender, EventArgs e)
         {
             // The LED turns blue at once as feedback. The next data update overwrites it with the
             // probe state colours.
@@ -322,8 +316,8 @@ namespace GUI
                 OnOff = CommandSetBumbleBee.CCheckboxOn;
 
                 //disable buttons so when user double clicks we don't make an autozero send
-                trBtnModeNeg.Enabled = false;
-                transparentButton1.Enabled = false;
+                trBtnAutoZero.Enabled = false;
+                trBtnPower.Enabled = false;
                 
             }
             else
@@ -331,8 +325,8 @@ namespace GUI
                 OnOff = CommandSetBumbleBee.CCheckboxOff;
 
                 //enable buttons
-                trBtnModeNeg.Enabled = true;
-                transparentButton1.Enabled = true;
+                trBtnAutoZero.Enabled = true;
+                trBtnPower.Enabled = true;
 
             }
             _commandSet.KeyLock(OnOff);
@@ -353,12 +347,12 @@ namespace GUI
             _commandSet.ResetError();
         }
 
-        private void groupBox1_Enter(object sender, EventArgs e)
+        private void grpBxCommunicationStatus_Enter(object sender, EventArgs e)
         {
 
         }
 
-        private void label3_Click(object sender, EventArgs e)
+        private void lblPropagationDelay_Click(object sender, EventArgs e)
         {
 
         }

@@ -20,8 +20,8 @@ namespace GUI
 
         private void InitializeComponent()
         {
-            this.txBxMainboardFirmware = new System.Windows.Forms.TextBox();
-            this.txBxMainboardRev = new System.Windows.Forms.TextBox();
+            this.txBxPropagationDelay = new System.Windows.Forms.TextBox();
+            this.txBxHardwareRev = new System.Windows.Forms.TextBox();
             this.txBxSerialNumber = new System.Windows.Forms.TextBox();
             this.txBxCalibrationInstance = new System.Windows.Forms.TextBox();
             this.txBxCalibrationDueDate = new System.Windows.Forms.TextBox();
@@ -31,8 +31,8 @@ namespace GUI
             this.txBxEepromLayoutRev = new System.Windows.Forms.TextBox();
             this.txBxManufacturer = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
-            this.lblMainboardFirmware = new System.Windows.Forms.Label();
-            this.lblMainboardRev = new System.Windows.Forms.Label();
+            this.lblPropagationDelay = new System.Windows.Forms.Label();
+            this.lblHardwareRev = new System.Windows.Forms.Label();
             this.lblSerialNumber = new System.Windows.Forms.Label();
             this.lblCalibrationInstance = new System.Windows.Forms.Label();
             this.lblCalibrationDueDate = new System.Windows.Forms.Label();
@@ -41,31 +41,31 @@ namespace GUI
             this.lblModel = new System.Windows.Forms.Label();
             this.lblEepromLayoutRev = new System.Windows.Forms.Label();
             this.lblManufacturer = new System.Windows.Forms.Label();
-            this.lblKeyboardRev = new System.Windows.Forms.Label();
-            this.txBxKeyboardRev = new System.Windows.Forms.TextBox();
+            this.lblSoftwareRev = new System.Windows.Forms.Label();
+            this.txBxSoftwareRev = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
-            // txBxMainboardFirmware
+            // txBxPropagationDelay
             // 
-            this.txBxMainboardFirmware.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txBxMainboardFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
-            this.txBxMainboardFirmware.Location = new System.Drawing.Point(150, 295);
-            this.txBxMainboardFirmware.Name = "txBxMainboardFirmware";
-            this.txBxMainboardFirmware.ReadOnly = true;
-            this.txBxMainboardFirmware.Size = new System.Drawing.Size(253, 18);
-            this.txBxMainboardFirmware.TabIndex = 43;
-            this.txBxMainboardFirmware.TabStop = false;
+            this.txBxPropagationDelay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txBxPropagationDelay.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
+            this.txBxPropagationDelay.Location = new System.Drawing.Point(150, 295);
+            this.txBxPropagationDelay.Name = "txBxPropagationDelay";
+            this.txBxPropagationDelay.ReadOnly = true;
+            this.txBxPropagationDelay.Size = new System.Drawing.Size(253, 18);
+            this.txBxPropagationDelay.TabIndex = 43;
+            this.txBxPropagationDelay.TabStop = false;
             // 
-            // txBxMainboardRev
+            // txBxHardwareRev
             // 
-            this.txBxMainboardRev.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txBxMainboardRev.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
-            this.txBxMainboardRev.Location = new System.Drawing.Point(150, 247);
-            this.txBxMainboardRev.Name = "txBxMainboardRev";
-            this.txBxMainboardRev.ReadOnly = true;
-            this.txBxMainboardRev.Size = new System.Drawing.Size(253, 18);
-            this.txBxMainboardRev.TabIndex = 41;
-            this.txBxMainboardRev.TabStop = false;
+            this.txBxHardwareRev.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txBxHardwareRev.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
+            this.txBxHardwareRev.Location = new System.Drawing.Point(150, 247);
+            this.txBxHardwareRev.Name = "txBxHardwareRev";
+            this.txBxHardwareRev.ReadOnly = true;
+            this.txBxHardwareRev.Size = new System.Drawing.Size(253, 18);
+            this.txBxHardwareRev.TabIndex = 41;
+            this.txBxHardwareRev.TabStop = false;
             // 
             // txBxSerialNumber
             // 
@@ -165,23 +165,23 @@ namespace GUI
             this.label11.TabIndex = 32;
             this.label11.Text = "Characteristics of the connected device";
             // 
-            // lblMainboardFirmware
+            // lblPropagationDelay
             // 
-            this.lblMainboardFirmware.AutoSize = true;
-            this.lblMainboardFirmware.Location = new System.Drawing.Point(13, 298);
-            this.lblMainboardFirmware.Name = "lblMainboardFirmware";
-            this.lblMainboardFirmware.Size = new System.Drawing.Size(94, 13);
-            this.lblMainboardFirmware.TabIndex = 31;
-            this.lblMainboardFirmware.Text = "Propagation Delay";
+            this.lblPropagationDelay.AutoSize = true;
+            this.lblPropagationDelay.Location = new System.Drawing.Point(13, 298);
+            this.lblPropagationDelay.Name = "lblPropagationDelay";
+            this.lblPropagationDelay.Size = new System.Drawing.Size(94, 13);
+            this.lblPropagationDelay.TabIndex = 31;
+            this.lblPropagationDelay.Text = "Propagation Delay";
             // 
-            // lblMainboardRev
+            // lblHardwareRev
             // 
-            this.lblMainboardRev.AutoSize = true;
-            this.lblMainboardRev.Location = new System.Drawing.Point(13, 250);
-            this.lblMainboardRev.Name = "lblMainboardRev";
-            this.lblMainboardRev.Size = new System.Drawing.Size(79, 13);
-            this.lblMainboardRev.TabIndex = 29;
-            this.lblMainboardRev.Text = "Hardware Rev.";
+            this.lblHardwareRev.AutoSize = true;
+            this.lblHardwareRev.Location = new System.Drawing.Point(13, 250);
+            this.lblHardwareRev.Name = "lblHardwareRev";
+            this.lblHardwareRev.Size = new System.Drawing.Size(79, 13);
+            this.lblHardwareRev.TabIndex = 29;
+            this.lblHardwareRev.Text = "Hardware Rev.";
             // 
             // lblSerialNumber
             // 
@@ -255,35 +255,35 @@ namespace GUI
             this.lblManufacturer.TabIndex = 21;
             this.lblManufacturer.Text = "Manufacturer";
             // 
-            // lblKeyboardRev
+            // lblSoftwareRev
             // 
-            this.lblKeyboardRev.AutoSize = true;
-            this.lblKeyboardRev.Location = new System.Drawing.Point(13, 274);
-            this.lblKeyboardRev.Name = "lblKeyboardRev";
-            this.lblKeyboardRev.Size = new System.Drawing.Size(75, 13);
-            this.lblKeyboardRev.TabIndex = 29;
-            this.lblKeyboardRev.Text = "Software Rev.";
-            this.lblKeyboardRev.Click += new System.EventHandler(this.lblKeyboardRev_Click);
+            this.lblSoftwareRev.AutoSize = true;
+            this.lblSoftwareRev.Location = new System.Drawing.Point(13, 274);
+            this.lblSoftwareRev.Name = "lblSoftwareRev";
+            this.lblSoftwareRev.Size = new System.Drawing.Size(75, 13);
+            this.lblSoftwareRev.TabIndex = 29;
+            this.lblSoftwareRev.Text = "Software Rev.";
+            this.lblSoftwareRev.Click += new System.EventHandler(this.lblSoftwareRev_Click);
             // 
-            // txBxKeyboardRev
+            // txBxSoftwareRev
             // 
-            this.txBxKeyboardRev.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txBxKeyboardRev.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
-            this.txBxKeyboardRev.Location = new System.Drawing.Point(150, 271);
-            this.txBxKeyboardRev.Name = "txBxKeyboardRev";
-            this.txBxKeyboardRev.ReadOnly = true;
-            this.txBxKeyboardRev.Size = new System.Drawing.Size(253, 18);
-            this.txBxKeyboardRev.TabIndex = 41;
-            this.txBxKeyboardRev.TabStop = false;
+            this.txBxSoftwareRev.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txBxSoftwareRev.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
+            this.txBxSoftwareRev.Location = new System.Drawing.Point(150, 271);
+            this.txBxSoftwareRev.Name = "txBxSoftwareRev";
+            this.txBxSoftwareRev.ReadOnly = true;
+            this.txBxSoftwareRev.Size = new System.Drawing.Size(253, 18);
+            this.txBxSoftwareRev.TabIndex = 41;
+            this.txBxSoftwareRev.TabStop = false;
             // 
             // FrmFireFlyMetadata
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(610, 344);
-            this.Controls.Add(this.txBxMainboardFirmware);
-            this.Controls.Add(this.txBxKeyboardRev);
-            this.Controls.Add(this.txBxMainboardRev);
+            this.Controls.Add(this.txBxPropagationDelay);
+            this.Controls.Add(this.txBxSoftwareRev);
+            this.Controls.Add(this.txBxHardwareRev);
             this.Controls.Add(this.txBxSerialNumber);
             this.Controls.Add(this.txBxCalibrationInstance);
             this.Controls.Add(this.txBxCalibrationDueDate);
@@ -293,9 +293,9 @@ namespace GUI
             this.Controls.Add(this.txBxEepromLayoutRev);
             this.Controls.Add(this.txBxManufacturer);
             this.Controls.Add(this.label11);
-            this.Controls.Add(this.lblKeyboardRev);
-            this.Controls.Add(this.lblMainboardFirmware);
-            this.Controls.Add(this.lblMainboardRev);
+            this.Controls.Add(this.lblSoftwareRev);
+            this.Controls.Add(this.lblPropagationDelay);
+            this.Controls.Add(this.lblHardwareRev);
             this.Controls.Add(this.lblSerialNumber);
             this.Controls.Add(this.lblCalibrationInstance);
             this.Controls.Add(this.lblCalibrationDueDate);
@@ -311,15 +311,15 @@ namespace GUI
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "BumbleBee Metadata";
-            this.Load += new System.EventHandler(this.FrmBumbleBeeMetadata_Load);
+            this.Load += new System.EventHandler(this.FrmFireFlyMetadata_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
 
         #endregion
-        private System.Windows.Forms.TextBox txBxMainboardFirmware;
-        private System.Windows.Forms.TextBox txBxMainboardRev;
+        private System.Windows.Forms.TextBox txBxPropagationDelay;
+        private System.Windows.Forms.TextBox txBxHardwareRev;
         private System.Windows.Forms.TextBox txBxSerialNumber;
         private System.Windows.Forms.TextBox txBxCalibrationInstance;
         private System.Windows.Forms.TextBox txBxCalibrationDueDate;
@@ -329,8 +329,8 @@ namespace GUI
         private System.Windows.Forms.TextBox txBxEepromLayoutRev;
         private System.Windows.Forms.TextBox txBxManufacturer;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.Label lblMainboardFirmware;
-        private System.Windows.Forms.Label lblMainboardRev;
+        private System.Windows.Forms.Label lblPropagationDelay;
+        private System.Windows.Forms.Label lblHardwareRev;
         private System.Windows.Forms.Label lblSerialNumber;
         private System.Windows.Forms.Label lblCalibrationInstance;
         private System.Windows.Forms.Label lblCalibrationDueDate;
@@ -339,7 +339,7 @@ namespace GUI
         private System.Windows.Forms.Label lblModel;
         private System.Windows.Forms.Label lblEepromLayoutRev;
         private System.Windows.Forms.Label lblManufacturer;
-        private System.Windows.Forms.Label lblKeyboardRev;
-        private System.Windows.Forms.TextBox txBxKeyboardRev;
+        private System.Windows.Forms.Label lblSoftwareRev;
+        private System.Windows.Forms.TextBox txBxSoftwareRev;
     }
 }

@@ -13,7 +13,7 @@ namespace GUI
             _commandSet = p_commandSet;
         }
 
-        private void FrmBumbleBeeMetadata_Load(object sender, EventArgs e)
+        private void FrmFireFlyMetadata_Load(object sender, EventArgs e)
         {
             // Read once when the form loads; the read-only boxes are not refreshed while the
             // dialog stays open.
@@ -26,14 +26,12 @@ namespace GUI
             txBxCalibrationDueDate.Text = l_metadata.CalibrationDueDate;
             txBxCalibrationInstance.Text = l_metadata.CalibrationInstance;
             txBxSerialNumber.Text = l_metadata.SerialNumber;
-            txBxMainboardRev.Text = l_metadata.HardwareRev;
-            txBxKeyboardRev.Text = l_metadata.SoftwareRev;
-            // Box names differ from their labels: this box sits by "Propagation Delay", and
-            // txBxKeyboardRev by "Software Rev."
-            txBxMainboardFirmware.Text = l_metadata.PropagationDelay;
+            txBxHardwareRev.Text = l_metadata.HardwareRev;
+            txBxSoftwareRev.Text = l_metadata.SoftwareRev;
+            txBxPropagationDelay.Text = l_metadata.PropagationDelay;
         }
 
-        private void lblKeyboardRev_Click(object sender, EventArgs e)
+        private void lblSoftwareRev_Click(object sender, EventArgs e)
         {
 
         }

@@ -21,7 +21,7 @@ namespace GUI
         /// Volts per slider step. Example: a range of 12 gives a slider from -1200 to 1200, and a
         /// slider value of 350 means 3.50 V.
         /// </summary>
-        private static readonly decimal _cSliderScale = (decimal)0.01;
+        private static readonly decimal _cSliderScale = 0.01m;
         #endregion
         #region Private attributes
         public string PsSerialNumber { get; private set; }
@@ -67,32 +67,32 @@ namespace GUI
             // each time.
             if (this.Visible)
             {
-                bool _v = false;
-                for (int _i = 0; _i < _variants.Variants.Length; _i++)
+                bool found = false;
+                for (int i = 0; i < _variants.Variants.Length; i++)
                 {
                     // The first variant whose UID matches the probe's UUID wins.
-                    if (_variants.Variants[_i].UID == _commandSet.MetaData.UUID)
+                    if (_variants.Variants[i].UID == _commandSet.MetaData.UUID)
                     {
-                        lblAttenuation.Text = _variants.Variants[_i].Attenuation;
-                        lblModel.Text = _variants.Variants[_i].Model;
-                        lblRange.Text = _variants.Variants[_i].Range;
-                        lblVMax.Text = _variants.Variants[_i].VMax;
-                        lblVoltNeg.Text = "- " + _variants.Variants[_i].OffsetRange.ToString() + " V";
-                        lblVoltPos.Text = "+ " + _variants.Variants[_i].OffsetRange.ToString() + " V";
-                        tBarGlobalOffset.Minimum = _variants.Variants[_i].OffsetRange * -100;
-                        tBarGlobalOffset.Maximum = _variants.Variants[_i].OffsetRange * 100;
+                        lblAttenuation.Text = _variants.Variants[i].Attenuation;
+                        lblModel.Text = _variants.Variants[i].Model;
+                        lblRange.Text = _variants.Variants[i].Range;
+                        lblVMax.Text = _variants.Variants[i].VMax;
+                        lblVoltNeg.Text = "- " + _variants.Variants[i].OffsetRange.ToString() + " V";
+                        lblVoltPos.Text = "+ " + _variants.Variants[i].OffsetRange.ToString() + " V";
+                        tBarGlobalOffset.Minimum = _variants.Variants[i].OffsetRange * -100;
+                        tBarGlobalOffset.Maximum = _variants.Variants[i].OffsetRange * 100;
                         // A large step is 2 V and a small step is 1 V.
                         tBarGlobalOffset.LargeChange = 200;
                         tBarGlobalOffset.SmallChange = 100;
-                        numTxBxOffset.MaxValue = _variants.Variants[_i].OffsetRange * (decimal)1.0;
-                        numTxBxOffset.MinValue = _variants.Variants[_i].OffsetRange * (decimal)-1.0; 
-                        _v = true;
+                        numTxBxOffset.MaxValue = _variants.Variants[i].OffsetRange;
+                        numTxBxOffset.MinValue = -_variants.Variants[i].OffsetRange;
+                        found = true;
                         break;
                     }
                 }
                 // No variant matched, so the model name decides. Any other model keeps the
                 // designer's ±12 V limits.
-                if(!_v)
+                if(!found)
                 {
                     switch (_commandSet.MetaData.Model)
                     {
@@ -104,8 +104,8 @@ namespace GUI
                             tBarGlobalOffset.Maximum = 1200;
                             tBarGlobalOffset.LargeChange = 200;
                             tBarGlobalOffset.SmallChange = 100;
-                            numTxBxOffset.MaxValue = (decimal)12 * (decimal)1.0;
-                            numTxBxOffset.MinValue = (decimal)-12 * (decimal)1.0;
+                            numTxBxOffset.MaxValue = 12;
+                            numTxBxOffset.MinValue = -12;
                             break;
                         case "HSDP1500":
                             lblVoltNeg.Text = "- 1.2 V";
@@ -115,8 +115,8 @@ namespace GUI
                             // A large step is 0.2 V and a small step is 0.1 V.
                             tBarGlobalOffset.LargeChange = 20;
                             tBarGlobalOffset.SmallChange = 10;
-                            numTxBxOffset.MaxValue = (decimal)1.2 * (decimal)1.0;
-                            numTxBxOffset.MinValue = (decimal)-1.2 * (decimal)1.0;
+                            numTxBxOffset.MaxValue = 1.2m;
+                            numTxBxOffset.MinValue = -1.2m;
                             break;
                         default:
                             //Doing nothing
@@ -207,15 +207,14 @@ namespace GUI
 
         private void tBarGlobalOffset_Scroll(object sender, EventArgs e)
         {
-            decimal _decimalValue;
-            _decimalValue = ((decimal)tBarGlobalOffset.Value) * _cSliderScale;
+            decimal value = tBarGlobalOffset.Value * _cSliderScale;
             // Detached so that setting the box does not run numTxBxOffset_ValueChanged, which
             // would move the slider and write the offset a second time.
             numTxBxOffset.ValueChanged -= new System.EventHandler(numTxBxOffset_ValueChanged);
-            numTxBxOffset.Value = _decimalValue;
+            numTxBxOffset.Value = value;
             numTxBxOffset.ValueChanged += new System.EventHandler(numTxBxOffset_ValueChanged);
             tBarGlobalOffset.Scroll -= new System.EventHandler(tBarGlobalOffset_Scroll);
-            _commandSet.WRGlobalOffset(_decimalValue);
+            _commandSet.WRGlobalOffset(value);
             tBarGlobalOffset.Scroll += new System.EventHandler(tBarGlobalOffset_Scroll);
         }
 

@@ -102,7 +102,7 @@ namespace GUI
             String serialNumber = getDc().MetaData.SerialNumber;
             if (_serialNumbers.Contains(serialNumber))
             {
-                MessageBox.Show("The powersupply PS-03 with the serial number " + serialNumber.ToString().TrimEnd() + " has just been connected twice (via USB and via XPORT). Please remove one of the two instances!");
+                MessageBox.Show("The powersupply PS-03 with the serial number " + serialNumber.TrimEnd() + " has just been connected twice (via USB and via XPORT). Please remove one of the two instances!");
             }
             _serialNumbers.Add(serialNumber);
         }

@@ -53,8 +53,7 @@ namespace GUI {
 
             string serialNumber = getDc().MetaData.SerialNumber;
             if (_serialNumbers.Contains(serialNumber)) {
-                // TrimEnd with an empty array trims trailing white space only.
-                MessageBox.Show("The powersupply PS-08 with the serial number " + (serialNumber.ToString().TrimEnd(Array.Empty<char>())) + " has just been connected twice (via USB and via XPORT). Please remove one of the two instances!");
+                MessageBox.Show("The powersupply PS-08 with the serial number " + serialNumber.TrimEnd() + " has just been connected twice (via USB and via XPORT). Please remove one of the two instances!");
             }
             // The warning does not stop the second panel from opening, which adds an entry of its
             // own.
@@ -241,7 +240,7 @@ namespace GUI {
         }
 
         private void FrmPS08_ComProbeConnected(object sender, DataCodecEventArgs e) {
-            IProbe frmDevBee = null;
+            IProbe probe = null;
 
             if (InvokeRequired) {
                 // Inovke execution on parent thread.
@@ -256,16 +255,16 @@ namespace GUI {
             // Execute on parent threah.
             switch (e.ACommandSet.ProbeType) {
             case ProbeType.BumbleBee:
-                frmDevBee = new FrmBumbleBee((CommandSetBumbleBee)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
+                probe = new FrmBumbleBee((CommandSetBumbleBee)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
                 break;
             case ProbeType.Sonic:
-                frmDevBee = new FrmSonic((CommandSetSonic)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
+                probe = new FrmSonic((CommandSetSonic)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
                 break;
             case ProbeType.HSDP2000:
-                frmDevBee = new FrmHSDP2000((CommandSetHSDP2000)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
+                probe = new FrmHSDP2000((CommandSetHSDP2000)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
                 break;
             case ProbeType.FireFLy:
-                frmDevBee = new FrmFireFly((CommandSetFireFly)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
+                probe = new FrmFireFly((CommandSetFireFly)e.ACommandSet, _aComInterface.GetSerialNumber()) { MdiParent = MdiParent };
                 break;
             // This is thrown on the UI thread, and the slot's button, LED and probe are left
             // unchanged.
@@ -273,7 +272,7 @@ namespace GUI {
                 throw new Exception("Tried to open a new probe iframe window but the type of the probe is not known. Type numbe = " + e.ACommandSet.ProbeType.ToString() + ".");
             }
             _deviceButton[devNo].Text = "Open";
-            _iProbes[devNo] = frmDevBee;
+            _iProbes[devNo] = probe;
             // This is only the starting colour; the worker overwrites it every second with the
             // probe window's own colour.
             _led[devNo].ColorOn = e.ACommandSet.GetRGBColor();

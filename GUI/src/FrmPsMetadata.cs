@@ -25,7 +25,7 @@ namespace GUI
             // Subscribed before parsing so any message raised while the data is read and parsed is
             // shown to the user.
             l_metadata.MetaDataMessage += new ComEngine.MetaDataMessageEventHandler(metaData_MetaDataMessage);
-            l_metadata.Csv2Data(getDc().RDMetaData(DeviceNumber, 4, false, false), false);
+            l_metadata.Csv2Data(getDc().RDMetaData(DeviceNumber, ComEngine.DataCodec.CI2CPS02, false, false), false);
 
             // Fields are shown as parsed; the boxes are read-only, so this dialog never writes
             // anything back.

@@ -7,7 +7,7 @@ using UserControls;
 
 namespace GUI
 {
-    //Theis class serves for changing the global offset of the Sonic module
+    //This class serves for changing the global offset of the Sonic module
     public partial class FrmSonic : Form, IProbe
     {
         private const int _cWidth = 235;
@@ -140,7 +140,7 @@ namespace GUI
 
         private void tBarGlobalOffset_Scroll(object sender, EventArgs e)
         {
-            decimal l_value = (decimal)tBarGlobalOffset.Value * _cSliderScale;
+            decimal l_value = tBarGlobalOffset.Value * _cSliderScale;
    
             // Detached so setting the box does not run its handler, which would write the same
             // value again.

@@ -112,7 +112,7 @@ namespace GUI
                     catch (Exception e)
                     {
                         udpClient.Close();
-                        MessageBox.Show("Broadcast-Search failed. Exception is : " + e?.ToString() + ", stack trace is : " + e.StackTrace + ".");
+                        MessageBox.Show("Broadcast-Search failed. Exception is : " + e.ToString() + ", stack trace is : " + e.StackTrace + ".");
                     }
                 }
             }
@@ -172,8 +172,8 @@ namespace GUI
 
                     using (var sr = new StreamReader(((HttpWebResponse)webRequest.GetResponse()).GetResponseStream()))
                     {
-                        var pubrev = SerializerDeserializer.DeserializeFromXmlString<MetaData>(sr.ReadToEnd());
-                        addXPortConnection(new XPortConnectionData(responseIPString, pubrev.Model, pubrev.SerialNumber));
+                        var metaData = SerializerDeserializer.DeserializeFromXmlString<MetaData>(sr.ReadToEnd());
+                        addXPortConnection(new XPortConnectionData(responseIPString, metaData.Model, metaData.SerialNumber));
                     }
                 }
                 catch (WebException e)
