@@ -24,23 +24,23 @@ namespace Serialization
         /// <param name="p_serializeType">Serialization type (Binary or Xml).</param>
         public static bool SerializeObjectToFile(object p_obj, string p_path, SerializationType p_serializeType)
         {
-            FileStream objectFileStreamer = null;
+            FileStream fileStream = null;
 
             try { 
-                objectFileStreamer = new FileStream(p_path, FileMode.Create);
+                fileStream = new FileStream(p_path, FileMode.Create);
 
                 // Serialize the object to a binary file.
                 if (p_serializeType == SerializationType.Binary)
                 {
                     // Serialize the object to a binary file.
                     BinaryFormatter binaryFormatter = new BinaryFormatter();
-                    binaryFormatter.Serialize(objectFileStreamer, p_obj);
+                    binaryFormatter.Serialize(fileStream, p_obj);
                 }
                 else if (p_serializeType == SerializationType.Xml)
                 {
                     // Serialize the object to an XML file.
-                    XmlSerializer xmlFormatter = new XmlSerializer(p_obj.GetType());
-                    xmlFormatter.Serialize(objectFileStreamer, p_obj);
+                    XmlSerializer xmlSerializer = new XmlSerializer(p_obj.GetType());
+                    xmlSerializer.Serialize(fileStream, p_obj);
                 }
             }
             catch (Exception exp)
@@ -53,8 +53,8 @@ namespace Serialization
             }
             finally
             {
-                if (null != objectFileStreamer)
-                    objectFileStreamer.Close();
+                if (null != fileStream)
+                    fileStream.Close();
             }
 
             return true;
@@ -66,24 +66,24 @@ namespace Serialization
         /// <param name="p_path">The path from which the object will be deserialized.</param>
         public static T DeserializeObjectFromFile<T>(string p_path, SerializationType p_serializeType)
         {
-            T objectDeSerializeResult = default(T);
+            T deserializedObject = default(T);
 
-            FileStream objectFileStreamer = null;
+            FileStream fileStream = null;
 
             try
             {
-                objectFileStreamer = new FileStream(p_path, FileMode.Open);
+                fileStream = new FileStream(p_path, FileMode.Open);
 
                 if (p_serializeType == SerializationType.Binary)
                 {
                     BinaryFormatter binaryFormatter = new BinaryFormatter();
                     binaryFormatter.Binder = new ExpectedTypesBinder(typeof(T));
-                    objectDeSerializeResult = (T)binaryFormatter.Deserialize(objectFileStreamer);
+                    deserializedObject = (T)binaryFormatter.Deserialize(fileStream);
                 }
                 else if (p_serializeType == SerializationType.Xml)
                 {
-                    XmlSerializer xmlFormatter = new XmlSerializer(typeof(T));
-                    objectDeSerializeResult = (T)xmlFormatter.Deserialize(objectFileStreamer);
+                    XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
+                    deserializedObject = (T)xmlSerializer.Deserialize(fileStream);
                 }
             }
             catch (Exception exp)
@@ -94,11 +94,11 @@ namespace Serialization
             }
             finally
             {
-                if (null != objectFileStreamer)
-                    objectFileStreamer.Close();
+                if (null != fileStream)
+                    fileStream.Close();
             }
 
-            return objectDeSerializeResult;
+            return deserializedObject;
         }
         #endregion
 
@@ -108,16 +108,16 @@ namespace Serialization
         /// </summary>
         public static string SerializeObjectToXmlString(object p_obj)
         {
-            XmlSerializer xmlFormatter = null;
+            XmlSerializer xmlSerializer = null;
             TextWriter textWriter = null;
 
             string tempObjectData = string.Empty;
 
             try
             {
-                xmlFormatter = new XmlSerializer(p_obj.GetType());
+                xmlSerializer = new XmlSerializer(p_obj.GetType());
                 textWriter = new StringWriter(new StringBuilder());
-                xmlFormatter.Serialize(textWriter, p_obj);
+                xmlSerializer.Serialize(textWriter, p_obj);
 
                 tempObjectData = textWriter.ToString();
             }
@@ -141,16 +141,16 @@ namespace Serialization
         /// </summary>
         public static T DeserializeFromXmlString<T>(string p_objectData)
         {
-            XmlSerializer xmlFormatter = null;
+            XmlSerializer xmlSerializer = null;
             TextReader textReader = null;
 
             T tempObject = default(T);
 
             try
             {
-                xmlFormatter = new XmlSerializer(typeof(T));
+                xmlSerializer = new XmlSerializer(typeof(T));
                 textReader = new StringReader(p_objectData);
-                tempObject = (T)xmlFormatter.Deserialize(textReader);
+                tempObject = (T)xmlSerializer.Deserialize(textReader);
             }
             catch (Exception exp)
             {
