@@ -490,7 +490,7 @@ namespace ComEngine
 					}
 				}
 			}
-			catch (Exception p_ex)
+			catch (Exception)
 			{
 			}
 			//probably the port is gone, return zero
