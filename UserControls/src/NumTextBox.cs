@@ -237,16 +237,16 @@ namespace UserControls
 
         #endregion Properties
 
-        #region Into
+        #region Timer
 
         private void _timer_Tick(object sender, EventArgs e)
         {
             this.setColors();
         }
 
-        #endregion Into
+        #endregion Timer
 
-        #region Types
+        #region Private properties
 
         private bool inRange
         {
@@ -298,7 +298,7 @@ namespace UserControls
                 return intermediateRegex.IsMatch(this.Text);
             }
         }
-        #endregion Types
+        #endregion Private properties
 
         #region Constructors
 
